@@ -135,6 +135,10 @@ internal unsafe partial class Module
     public static extern
     uint strlen(sbyte* str);
     
+    [DllImport("MSVCRT.dll", CallingConvention = CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern
+    sbyte* strncpy(sbyte* dest, sbyte* source, uint count);
+    
     [DllImport("OPENGL32.dll"), SuppressUnmanagedCodeSecurity]
     public static extern
     byte* glGetString(uint name);
@@ -259,7 +263,7 @@ internal unsafe partial class Module
     {
         // The handle's context is made current first, because glDeleteLists acts on the current
         // context. The thread is left with no current context afterwards.
-        wglMakeCurrent(Handle->pHDC, Handle->pWGLContext);
+        wglMakeCurrent((HDC__*)Handle->hDC, (HGLRC__*)Handle->hGLRC);
         glDeleteLists(iFontBase, 96);
         wglMakeCurrent(null,
                        null);
@@ -276,7 +280,7 @@ internal unsafe partial class Module
 
     public static unsafe void nglMakeCurrent(GLHandles* Handle)
     {
-        wglMakeCurrent(Handle->pHDC, Handle->pWGLContext);
+        wglMakeCurrent((HDC__*)Handle->hDC, (HGLRC__*)Handle->hGLRC);
     }
 
     /// <summary>
@@ -291,7 +295,7 @@ internal unsafe partial class Module
 
     public static unsafe void nglSwapBuffers(GLHandles* Handle)
     {
-        SwapBuffers(Handle->pHDC);
+        SwapBuffers((HDC__*)Handle->hDC);
     }
 
     public static unsafe void AssignChar(sbyte* _Left, sbyte* _Right)
@@ -326,6 +330,10 @@ internal unsafe partial class Module
         *_Right = default;
         return self;
     }
+
+    [DllImport("LIBCP.dll", CallingConvention = CallingConvention.ThisCall, EntryPoint = "?_Incref@facet@locale@std@@QAEXXZ"), SuppressUnmanagedCodeSecurity]
+    public static extern
+    void du(std.locale self);
 
     public static unsafe std.locale* LocaleConstruct(std.locale* self, std.locale* _Right)
     {
@@ -436,6 +444,32 @@ internal unsafe partial class Module
         // The whole of _Right is copied: offset 0, with the largest count standing for "to the
         // end".
         dy(self, _Right, 0U, 4294967295U);
+        return self;
+    }
+
+    /// <summary>
+    /// Assigns to self the count characters of _Right from pos, fewer where _Right ends first.
+    /// </summary>
+    public static unsafe std.p* dy(std.p* self, std.p* _Right, uint pos, uint count)
+    {
+        uint size = StringSize(_Right);
+        if (pos > size)
+        {
+            pos = size;
+        }
+        uint n = count < size - pos ? count : size - pos;
+        if (n > self->bx)
+        {
+            if (self->bx >= 16)
+            {
+                delete(self->bv);
+            }
+            self->bv = AllocateChars(n + 1, null);
+            self->bx = n;
+        }
+        MoveChars(StringPtr(self), StringConstPtr(_Right) + pos, n);
+        self->bw = n;
+        StringPtr(self)[n] = 0;
         return self;
     }
 

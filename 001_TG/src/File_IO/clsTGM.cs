@@ -401,7 +401,7 @@ namespace TG.File_IO
             }
         }
 
-        public void UpdateRecentFiles(MenuItem Menu, MenuItem Bar, EventHandler Handler)
+        public void UpdateRecentFiles(MenuItem Menu, MenuItem Bar, System.EventHandler Handler)
         {
             TrimRecentFiles();
 

@@ -191,7 +191,7 @@ namespace TG.Forms
 			this.cmdApply.Size = new Size( 64, 24 );
 			this.cmdApply.TabIndex = 3;
 			this.cmdApply.Text = "&Apply";
-			this.cmdApply.Click += new EventHandler( cmdApply_Click );
+			this.cmdApply.Click += new System.EventHandler( cmdApply_Click );
 			// 
 			// cmdCancel
 			// 
@@ -202,7 +202,7 @@ namespace TG.Forms
 			this.cmdCancel.Size = new Size( 64, 24 );
 			this.cmdCancel.TabIndex = 4;
 			this.cmdCancel.Text = "&Cancel";
-			this.cmdCancel.Click += new EventHandler( cmdCancel_Click );
+			this.cmdCancel.Click += new System.EventHandler( cmdCancel_Click );
 			// 
 			// grpTexture
 			// 
@@ -261,7 +261,7 @@ namespace TG.Forms
 			this.btnTexture.Size = new Size( 24, 24 );
 			this.btnTexture.TabIndex = 2;
 			this.btnTexture.Text = "...";
-			this.btnTexture.Click += new EventHandler( btnTexture_Click );
+			this.btnTexture.Click += new System.EventHandler( btnTexture_Click );
 			// 
 			// frmLock
 			// 

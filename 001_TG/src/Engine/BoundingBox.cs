@@ -1,0 +1,8 @@
+namespace TG.Engine
+{
+	public struct BoundingBox
+	{
+		public Vertex vNegBound;
+		public Vertex vPosBound;
+	}
+}

@@ -1,0 +1,8 @@
+namespace TG.Engine
+{
+	public struct BoundingSphere
+	{
+		public Vertex vOrigin;
+		public float fRadius;
+	}
+}

@@ -1,0 +1,9 @@
+namespace TG.Engine
+{
+	public struct RGBColor
+	{
+		public float R;
+		public float G;
+		public float B;
+	}
+}

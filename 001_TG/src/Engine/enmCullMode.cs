@@ -1,0 +1,9 @@
+namespace TG.Engine
+{
+	public enum enmCullMode
+	{
+		numNone,
+		numBack,
+		numFront
+	}
+}

@@ -1,0 +1,9 @@
+namespace TG.Engine
+{
+	public enum enmOutlineMode
+	{
+		numNone,
+		numPoints,
+		numWireframe
+	}
+}

@@ -1,0 +1,8 @@
+namespace TG.Engine
+{
+	public enum enmPackageType
+	{
+		numWAD,
+		numDirectory
+	}
+}

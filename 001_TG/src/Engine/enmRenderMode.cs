@@ -1,0 +1,10 @@
+namespace TG.Engine
+{
+	public enum enmRenderMode
+	{
+		numPoints,
+		numWireframe,
+		numSolid,
+		numTextured
+	}
+}

@@ -1,0 +1,8 @@
+namespace TG.Engine
+{
+	public enum enmShadeMode
+	{
+		numFlat,
+		numSmooth
+	}
+}

@@ -1,0 +1,11 @@
+namespace TG.File_IO
+{
+	public enum enmExportStyle
+	{
+		numForward,
+		numBackward,
+		numCross,
+		numBestFit,
+		numRandom
+	}
+}

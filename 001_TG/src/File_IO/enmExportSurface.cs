@@ -1,0 +1,8 @@
+namespace TG.File_IO
+{
+	public enum enmExportSurface
+	{
+		numTop,
+		numBottom
+	}
+}

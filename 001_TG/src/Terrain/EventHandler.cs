@@ -1,0 +1,4 @@
+namespace TG.Terrain
+{
+	public delegate void EventHandler(object sender, System.EventArgs e);
+}

@@ -1,0 +1,9 @@
+namespace TG.Terrain
+{
+	public enum enmRadius
+	{
+		numSmall,
+		numMedium,
+		numLarge
+	}
+}

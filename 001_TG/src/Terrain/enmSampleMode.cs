@@ -1,0 +1,8 @@
+namespace TG.Terrain
+{
+	public enum enmSampleMode
+	{
+		numLinear,
+		numRadial
+	}
+}

@@ -1,0 +1,12 @@
+namespace TG.UndoRedo
+{
+	public enum enmUndoRedoEvent
+	{
+		numMoveTerrain,
+		numMoveBlock,
+		numMoveVertex,
+		numLockTerrain,
+		numLockVertex,
+		numPaintTerrain
+	}
+}

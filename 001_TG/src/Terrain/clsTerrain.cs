@@ -6,7 +6,7 @@ using TG.Engine;
 
 namespace TG.Terrain
 {	
-	public class clsTerrain
+	public partial class clsTerrain
 	{
 		#region Variables
 

@@ -1,5 +1,6 @@
 // Stand-in: declarations of the outside Win32, C runtime, GLAUX and libjpeg types that
-// 002_part/src/Module.cs names, with only the members the code uses. Opaque handles stay empty.
+// 002_part/src/Module.cs and clsEngine name, with only the members the code uses. Opaque handles
+// stay empty.
 using System.Runtime.InteropServices;
 
 public struct HWND__ { }
@@ -52,4 +53,14 @@ public struct tagPIXELFORMATDESCRIPTOR
     public uint dwLayerMask;
     public uint dwVisibleMask;
     public uint dwDamageMask;
+}
+
+/// <summary>The Win32 rectangle that GetClientRect fills; the client size is right by bottom.</summary>
+[StructLayout(LayoutKind.Sequential)]
+public struct RECT
+{
+    public int left;
+    public int top;
+    public int right;
+    public int bottom;
 }

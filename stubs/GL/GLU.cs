@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 public static unsafe partial class GLU
 {
+    [DllImport("glu32.dll")] public static extern void gluLookAt(double eyeX, double eyeY, double eyeZ, double centerX, double centerY, double centerZ, double upX, double upY, double upZ);
     [DllImport("glu32.dll")] public static extern void gluPerspective(double fovy, double aspect, double zNear, double zFar);
     [DllImport("glu32.dll")] public static extern void gluPickMatrix(double x, double y, double width, double height, int* viewport);
 }

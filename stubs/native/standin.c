@@ -181,6 +181,14 @@ void glGetFloatv(unsigned int pname, float *data)
     }
 }
 
+void glViewport(int x, int y, int width, int height)
+{
+    viewport[0] = x;
+    viewport[1] = y;
+    viewport[2] = width;
+    viewport[3] = height;
+}
+
 void glGetIntegerv(unsigned int pname, int *data)
 {
     if (pname == GL_VIEWPORT)
@@ -199,11 +207,19 @@ void glSelectBuffer(int size, unsigned int *buffer) { }
 
 /* opengl32: drawing and state changes, which do nothing here */
 
+void glArrayElement(int i) { }
 void glBegin(unsigned int mode) { }
 void glEnd(void) { }
+void glBlendFunc(unsigned int sfactor, unsigned int dfactor) { }
 void glCallLists(int n, unsigned int type, const void *lists) { }
+void glClear(unsigned int mask) { }
+void glClearColor(float red, float green, float blue, float alpha) { }
 void glColor3f(float red, float green, float blue) { }
 void glColor4f(float red, float green, float blue, float alpha) { }
+void glColorPointer(int size, unsigned int type, int stride, const void *pointer) { }
+void glCullFace(unsigned int mode) { }
+void glDepthFunc(unsigned int func) { }
+void glDisable(unsigned int cap) { }
 void glDisableClientState(unsigned int array) { }
 void glEnableClientState(unsigned int array) { }
 void glDrawElements(unsigned int mode, int count, unsigned int type, const void *indices) { }
@@ -213,6 +229,9 @@ void glInitNames(void) { }
 void glListBase(unsigned int base) { }
 void glLoadIdentity(void) { }
 void glMatrixMode(unsigned int mode) { }
+void glOrtho(double left, double right, double bottom, double top, double zNear, double zFar) { }
+void glPointSize(float size) { }
+void glPolygonMode(unsigned int face, unsigned int mode) { }
 void glPopAttrib(void) { }
 void glPopMatrix(void) { }
 void glPopName(void) { }
@@ -220,11 +239,15 @@ void glPushAttrib(unsigned int mask) { }
 void glPushMatrix(void) { }
 void glPushName(unsigned int name) { }
 void glRasterPos2i(int x, int y) { }
+void glShadeModel(unsigned int mode) { }
+void glTexCoord2f(float s, float t) { }
 void glVertex2i(int x, int y) { }
 void glVertex3f(float x, float y, float z) { }
 void glVertexPointer(int size, unsigned int type, int stride, const void *pointer) { }
 
 /* glu32 */
 
+void gluLookAt(double eyeX, double eyeY, double eyeZ, double centerX, double centerY,
+               double centerZ, double upX, double upY, double upZ) { }
 void gluPerspective(double fovy, double aspect, double zNear, double zFar) { }
 void gluPickMatrix(double x, double y, double width, double height, int *viewport) { }

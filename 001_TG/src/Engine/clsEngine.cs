@@ -114,30 +114,20 @@ namespace TG.Engine
         [DllImport("kernel32", SetLastError = true)]
         public static extern int GetLastError();
 
-        [DllImport("nativegl.dll")]
-        public static extern bool nglInitilize(ref GLHandles Handle, PIXELFORMATDESCRIPTOR pfd);
-        [DllImport("nativegl.dll")]
-        public static extern bool nglTerminate(ref GLHandles Handle);
+        public static unsafe bool nglInitilize(ref GLHandles Handle, tagPIXELFORMATDESCRIPTOR pfd) { fixed (GLHandles* p = &Handle) return Module.nglInitilize(p, pfd); }
+        public static unsafe bool nglTerminate(ref GLHandles Handle) { fixed (GLHandles* p = &Handle) return Module.nglTerminate(p); }
 
-        [DllImport("nativegl.dll")]
-        public static extern void nglMakeCurrent(ref GLHandles Handle);
-        [DllImport("nativegl.dll")]
-        public static extern void nglMakeNotCurrent();
-        [DllImport("nativegl.dll")]
-        public static extern void nglSwapBuffers(ref GLHandles Handle);
+        public static unsafe void nglMakeCurrent(ref GLHandles Handle) { fixed (GLHandles* p = &Handle) Module.nglMakeCurrent(p); }
+        public static void nglMakeNotCurrent() { Module.nglMakeNotCurrent(); }
+        public static unsafe void nglSwapBuffers(ref GLHandles Handle) { fixed (GLHandles* p = &Handle) Module.nglSwapBuffers(p); }
 
-        [DllImport("nativegl.dll")]
-        public static extern uint nglBuildFont(ref GLHandles Handle);
-        [DllImport("nativegl.dll")]
-        public static extern void nglDestroyFont(ref GLHandles Handle, uint iFontBase);
+        public static unsafe uint nglBuildFont(ref GLHandles Handle) { fixed (GLHandles* p = &Handle) return Module.nglBuildFont(p); }
+        public static unsafe void nglDestroyFont(ref GLHandles Handle, uint iFontBase) { fixed (GLHandles* p = &Handle) Module.nglDestroyFont(p, iFontBase); }
 
-        [DllImport("nativegl.dll")]
-        public static extern void nglLockArrays(int first, int count);
-        [DllImport("nativegl.dll")]
-        public static extern void nglUnlockArrays();
+        public static void nglLockArrays(int first, int count) { Module.nglLockArrays(first, count); }
+        public static void nglUnlockArrays() { Module.nglUnlockArrays(); }
 
-        [DllImport("nativegl.dll")]
-        public static extern bool nglTestExtension(ref GLHandles Handle, string sExtension);
+        public static unsafe bool nglTestExtension(ref GLHandles Handle, string sExtension) { fixed (GLHandles* p = &Handle) fixed (byte* s = System.Text.Encoding.ASCII.GetBytes(sExtension + "\0")) return Module.nglTestExtension(p, (sbyte*)s); }
         #endregion
 
         #region " Major Procedures "

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using TG.Engine;
+using TG.Engine.WAD;
 
 namespace TG.Forms
 {

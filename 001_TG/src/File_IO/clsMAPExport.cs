@@ -320,8 +320,7 @@ namespace TG.File_IO
 		private void WriteFace(BinaryWriter MAPFile, clsVector[] vVertices, string sTexture, TTextureData dTexture)
 		{
 			int i;
-			Vertex Vec1, Vec2, vTemp;
-			float fSinCalc, fCosCalc;
+			Vertex Vec1, Vec2;
 
 			// write the points that make up the face
 			Write(MAPFile, "    ");
@@ -336,27 +335,7 @@ namespace TG.File_IO
 			if (Engine.Config.Exportation.bMAP220)
 			{
 				// calculate "Texture Lock" vectors
-				TGMath.GetBestAxisFromNormal(TGMath.CalculateNormal(vVertices), out Vec1, out Vec2);
-
-				// Skipping the rotation at zero keeps the best-fit axes exactly as computed.
-				if (dTexture.fRotation != 0)
-				{
-					// The angle is negated and turned from degrees into radians. For 90 degrees,
-					// sin = -1 and cos = 0, so an axis (1, 0, z) becomes (0, 1, z).
-					double fPI = -dTexture.fRotation * (Math.PI / 180.0);
-					fSinCalc = (float)Math.Sin(fPI);
-					fCosCalc = (float)Math.Cos(fPI);
-
-					// Only X and Y are rotated, which turns the axes about the vertical. Z is
-					// carried over unchanged.
-					vTemp = Vec1;
-					Vec1.X = vTemp.X * fCosCalc + vTemp.Y * fSinCalc;
-					Vec1.Y = vTemp.X * -fSinCalc + vTemp.Y * fCosCalc;
-
-					vTemp = Vec2;
-					Vec2.X = vTemp.X * fCosCalc + vTemp.Y * fSinCalc;
-					Vec2.Y = vTemp.X * -fSinCalc + vTemp.Y * fCosCalc;
-				}
+				GetTextureAxes(TGMath.CalculateNormal(vVertices), dTexture, out Vec1, out Vec2);
 
 				// Each axis is followed by its own offset, U on the first axis and V on the
 				// second. Rotation and scale are still written after them.

@@ -22,11 +22,6 @@ public class ExportTests
 			for (int y = 0; y < 3; y++)
 				Engine.Terrain.vVertices[x, y].vVertex.Z = 10 * x + y;
 		Engine.EndNewTerrain(true);
-		Engine.Config.Exportation.sTextureDefault = "GROUND";
-		Engine.Config.Exportation.sTextureHint = "HINT";
-		Engine.Config.Exportation.sTextureSkip = "SKIP";
-		Engine.Config.Exportation.sTextureSky = "SKY";
-		Engine.Config.Exportation.sTextureWater = "WATER";
 		return Engine;
 	}
 
@@ -62,7 +57,15 @@ public class ExportTests
 	[Fact]
 	public void TGM_SaveThenOpen_BringsBackTheTerrain()
 	{
+		// a package of two images, "a" and "b", loaded in both engines
+		string sFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		Directory.CreateDirectory(sFolder);
+		foreach (string sName in new[] { "a", "b" })
+			using (Bitmap BMP = new Bitmap(8, 8))
+				BMP.Save(Path.Combine(sFolder, sName + ".bmp"));
 		clsEngine Engine = MakeEngine();
+		Engine.Textures.LoadDirectory(Engine.hHandles, sFolder, false);
+		Engine.Terrain.qQuads[1, 1].tTexture = new Texture(0, 1);
 		Engine.Terrain.vVertices[1, 2].bLocked = true;
 		Engine.Terrain.qQuads[1, 0].dTexture.cOffset.U = 8;
 		Engine.Terrain.qQuads[1, 0].dTexture.cScale.V = 2;
@@ -71,6 +74,7 @@ public class ExportTests
 		Assert.True(new clsTGM(Engine).SaveTGMFile(sFile));
 
 		clsEngine Other = new clsEngine(new clsConfig());
+		Other.Textures.LoadDirectory(Other.hHandles, sFolder, false);
 		clsTGM TGM = new clsTGM(Other);
 		Assert.True(TGM.OpenTGMFile(sFile));
 		Assert.Equal(sFile, TGM.FileName);
@@ -81,6 +85,8 @@ public class ExportTests
 		Assert.Equal(8f, Other.Terrain.qQuads[1, 0].dTexture.cOffset.U);
 		Assert.Equal(2f, Other.Terrain.qQuads[1, 0].dTexture.cScale.V);
 		Assert.Equal(90f, Other.Terrain.qQuads[1, 0].dTexture.fRotation);
+		Assert.Equal("b", Other.Textures.GetTextureName(Other.Terrain.qQuads[1, 1].tTexture));
+		Assert.Equal("a", Other.Textures.GetTextureName(Other.Terrain.qQuads[0, 1].tTexture));
 	}
 
 	[Theory]
@@ -131,9 +137,12 @@ public class ExportTests
 	[Fact]
 	public void MAP_WritesABrushPerTriangle()
 	{
-		string sMAP = Export(new clsMAPExport(MakeEngine()), ".map");
+		clsEngine Engine = MakeEngine();
+		Engine.Config.Exportation.bMAPHints = true;
+		string sMAP = Export(new clsMAPExport(Engine), ".map");
 
-		Assert.Equal(8, Count(sMAP, @"^  \{$"));
+		// 8 triangles, 1 hint brush, 6 sky walls
+		Assert.Equal(15, Count(sMAP, @"^  \{$"));
 		Assert.Contains("( 64 64 22 )", sMAP);
 	}
 
@@ -167,7 +176,7 @@ public class ExportTests
 			Assert.Equal("CMapSolid\0", new string(RMF.ReadChars(RMF.ReadByte())));
 			RMF.ReadBytes(11);
 			Assert.Equal(5, RMF.ReadInt32());
-			Assert.StartsWith("GROUND\0", new string(RMF.ReadChars(256)));
+			Assert.StartsWith("default\0", new string(RMF.ReadChars(256)));
 			RMF.ReadBytes(64);
 			Assert.Equal(3, RMF.ReadInt32());
 			Vertex[] vTop = new Vertex[3];
@@ -190,7 +199,29 @@ public class ExportTests
 		Assert.Equal(15, Count(sVMF, "^\tsolid$"));
 		Assert.Equal(3, Count(sVMF, "^\tgroup$"));
 		Assert.Contains("(64 64 22)", sVMF);
-		Assert.Contains("\"material\" \"WATER\"", sVMF);
+		Assert.Contains("\"material\" \"!water\"", sVMF);
+	}
+
+	[Fact]
+	public void VMF_EachSideFacesOutOfItsSolid()
+	{
+		string sVMF = Export(new clsVMFExport(MakeEngine()), ".vmf");
+
+		foreach (string sSolid in sVMF.Split(new[] { "\tsolid\n" }, System.StringSplitOptions.None).Skip(1))
+		{
+			float[][] p = Regex.Matches(sSolid, @"\(([-\d.]+) ([-\d.]+) ([-\d.]+)\)").Cast<Match>()
+				.Select(m => new[] { float.Parse(m.Groups[1].Value), float.Parse(m.Groups[2].Value), float.Parse(m.Groups[3].Value) }).ToArray();
+			Assert.True(p.Length >= 15);
+			for (int i = 0; i < p.Length; i += 3)
+			{
+				// the editors' normal, (p0 - p1) x (p2 - p1), has every point of the solid behind it
+				float[] a = { p[i][0] - p[i + 1][0], p[i][1] - p[i + 1][1], p[i][2] - p[i + 1][2] };
+				float[] b = { p[i + 2][0] - p[i + 1][0], p[i + 2][1] - p[i + 1][1], p[i + 2][2] - p[i + 1][2] };
+				float[] n = { a[1] * b[2] - a[2] * b[1], a[2] * b[0] - a[0] * b[2], a[0] * b[1] - a[1] * b[0] };
+				foreach (float[] q in p)
+					Assert.True(n[0] * (q[0] - p[i + 1][0]) + n[1] * (q[1] - p[i + 1][1]) + n[2] * (q[2] - p[i + 1][2]) <= 0.01f);
+			}
+		}
 	}
 
 	[Fact]
@@ -231,7 +262,9 @@ public class ExportTests
 
 		Assert.Equal(1, Count(sT3D, "CsgOper=CSG_Subtract"));
 		Assert.Equal(8, Count(sT3D, "CsgOper=CSG_Add"));
-		Assert.Contains("Texture=SKY Flags=128", sT3D);
+		Assert.Contains("Texture=sky Flags=128", sT3D);
+		// the first face is the room's top, facing up
+		Assert.Equal("+00000.000000,+00000.000000,+00001.000000", Regex.Match(sT3D, "Normal   (.*)").Groups[1].Value);
 		// Unreal's Y runs the other way
 		Assert.Contains("Vertex   +00064.000000,-00064.000000,+00022.000000", sT3D);
 	}

@@ -542,11 +542,14 @@ namespace GCFScape
             this.pnlConsole.TabIndex = 5;
             this.txtConsole.AcceptsTab = true;
             this.txtConsole.ContextMenu = this.mnuConsole;
+            this.txtConsole.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtConsole.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.txtConsole.Name = "txtConsole";
             this.txtConsole.ReadOnly = true;
             this.txtConsole.TabIndex = 0;
             this.txtConsole.Text = "";
+            this.txtConsole.TextChanged += new System.EventHandler(this.txtConsole_TextChanged);
+            this.txtConsole.SelectionChanged += new System.EventHandler(this.txtConsole_SelectionChanged);
             this.mnuConsole.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
                                                                                        this.btnCopyConsoleText,
                                                                                        this.btnConsoleSpace1,
@@ -595,6 +598,9 @@ namespace GCFScape
             this.lstGCFFile.SmallImageList = this.imgSmall;
             this.lstGCFFile.TabIndex = 1;
             this.lstGCFFile.View = System.Windows.Forms.View.List;
+            this.lstGCFFile.DoubleClick += new System.EventHandler(this.lstGCFFile_DoubleClick);
+            this.lstGCFFile.MouseUp += new System.Windows.Forms.MouseEventHandler(this.lstGCFFile_MouseUp);
+            this.lstGCFFile.Resize += new System.EventHandler(this.lstGCFFile_Resize);
             this.colItemName.Text = "Name";
             this.colItemSize.Text = "Size";
             this.colItemExt.Text = "Type";
@@ -611,6 +617,7 @@ namespace GCFScape
                                                                                                this.btnExtractGCFListViewItem});
             this.btnExecuteGCFListViewItem.Index = 0;
             this.btnExecuteGCFListViewItem.Text = "Execute";
+            this.btnExecuteGCFListViewItem.Click += new System.EventHandler(this.btnExecuteGCFListViewItem_Click);
             this.btnExtractGCFListViewItem.Index = 1;
             this.btnExtractGCFListViewItem.Text = "Extract";
             this.btnExtractGCFListViewItem.Click += new System.EventHandler(this.btnExtractGCFListViewItem_Click);
@@ -628,6 +635,8 @@ namespace GCFScape
             this.treGCFFile.Name = "treGCFFile";
             this.treGCFFile.Size = new System.Drawing.Size(248, 363);
             this.treGCFFile.TabIndex = 1;
+            this.treGCFFile.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treGCFFile_AfterSelect);
+            this.treGCFFile.MouseUp += new System.Windows.Forms.MouseEventHandler(this.treGCFFile_MouseUp);
             this.mnuGCFTreeItem.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
                                                                                            this.btnExecuteGCFTreeItem,
                                                                                            this.btnExtractGCFTreeItem,
@@ -636,6 +645,7 @@ namespace GCFScape
                                                                                            this.btnGCFTreeItemCollapseAll});
             this.btnExecuteGCFTreeItem.Index = 0;
             this.btnExecuteGCFTreeItem.Text = "Execute";
+            this.btnExecuteGCFTreeItem.Click += new System.EventHandler(this.btnExecuteGCFTreeItem_Click);
             this.btnExtractGCFTreeItem.Index = 1;
             this.btnExtractGCFTreeItem.Text = "Extract";
             this.btnExtractGCFTreeItem.Click += new System.EventHandler(this.btnExtractGCFTreeItem_Click);
@@ -650,18 +660,27 @@ namespace GCFScape
             this.pnlFile.Width = 340;
             this.pnlFileSize.Width = 170;
             this.pnlUsedBlocks.Width = 170;
+            this.barMain.Name = "barMain";
+            this.barMain.Panels.AddRange(new System.Windows.Forms.StatusBarPanel[] {
+                                                                                 this.pnlFile,
+                                                                                 this.pnlFileSize,
+                                                                                 this.pnlUsedBlocks});
+            this.barMain.ShowPanels = true;
+            this.barMain.SizeChanged += new System.EventHandler(this.barMain_SizeChanged);
             this.dlgOpenGCFFile.DefaultExt = "gcf";
             this.dlgOpenGCFFile.InitialDirectory = "c:\\program files\\steam\\steamapps";
             this.dlgOpenGCFFile.Title = "Open Half-Life 2 GCF file";
             this.btnRecentFiles.Index = 1;
             this.btnRecentFiles.Text = "Recent Items";
-            this.ClientSize = new System.Drawing.Size(680, 512);
+            this.ClientSize = new System.Drawing.Size(680, 534);
             this.Controls.Add(this.pnlMain);
             this.Controls.Add(this.splConsole);
             this.Controls.Add(this.pnlConsole);
+            this.Controls.Add(this.barMain);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Menu = this.mnuMain;
             this.Text = "GCFScape";
+            this.Closed += new System.EventHandler(this.CGCFScape_Closed);
             this.pnlConsole.ResumeLayout(false);
             this.pnlMain.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pnlFile)).EndInit();

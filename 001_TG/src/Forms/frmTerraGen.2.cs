@@ -3,15 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
-using tTerrain = TG.Terrain.tTerrain;
 using System.Reflection;
 using System.Media;
-using TG.Graphics;
-using TG.Global;
-using tVector2 = TG.D3DMathUtility.tVector2;
-using tVector3 = TG.D3DMathUtility.tVector3;
-using tMatrix = TG.D3DMathUtility.tMatrix;
-using tPlane = TG.D3DMathUtility.tPlane;
 
 namespace TG.Forms
 {

@@ -2,32 +2,6 @@ namespace TG.Forms
  {
   public partial class frmTerraGen : System.Windows.Forms.Form
    {
-    // The engine.
-    private TG.Engine.clsEngine Engine = null;
-    
-    // The configuration.
-    private clsConfig Config = null;
-    
-    // The terrain form.
-    private frmTerrain Terrain = null;
-    
-    // The buttons on the toolbar.
-    private System.Windows.Forms.ToolBar tbarMain;
-    
-    // The transform group box.
-    private System.Windows.Forms.NumericUpDown numUShift;
-    private System.Windows.Forms.NumericUpDown numVShift;
-    private System.Windows.Forms.NumericUpDown numVScale;
-    private System.Windows.Forms.NumericUpDown numUScale;
-    private System.Windows.Forms.NumericUpDown numAngle;
-    private System.Windows.Forms.Button cmdScaleToFit;
-    private System.Windows.Forms.Button cmdReset;
-    
-    // The map menus.
-    private System.Windows.Forms.MenuItem cmdWrapAllFromMarked;
-    private System.Windows.Forms.MenuItem cmdRemoveMark;
-    private System.Windows.Forms.MenuItem cmdSetMarkedAsCurrent;
-      
     // Set whether the controls on the texture alignment section are enabled or disabled.
     private void SetTextureAlignmentState(bool bEnabled)
      {

@@ -283,6 +283,7 @@ namespace TG.Forms {
 			// and texture browser instead of getting its own copies. It isn't added to components,
 			// so the Dispose below doesn't release it.
 			VMFDisplacementOptions = new frmVMFDisplacementOptions(pEngine, pBrowseTextures);
+			frmTerraGen.HideAsClose(VMFDisplacementOptions);
 			// This runs last so that Config, Engine, TerraGen, BrowseTextures and
 			// VMFDisplacementOptions are already set before the designer code creates controls and
 			// attaches handlers. Any event raised while the designer sets initial values then

@@ -244,7 +244,7 @@ namespace TG.Forms
 					cmdPointer_Click(this, EventArgs.Empty);
 
 					//Enter rendering loop
-					Engine.EnterRenderLoop();
+					RenderLoop();
 				}
 			}
 		}
@@ -282,7 +282,7 @@ namespace TG.Forms
 					this.Cursor = Cursors.Default;
 
 					//Enter rendering loop
-					Engine.EnterRenderLoop();
+					RenderLoop();
 				}
 				//Show default cursor
 				this.Cursor = Cursors.Default;
@@ -361,8 +361,9 @@ namespace TG.Forms
 				//Cleanup
 				Engine.Destroy();
 
-				//Exit
-				Application.Exit();
+				//Exit (RenderLoop does once the rendering loop has returned)
+				bExiting = true;
+				if(iRenderLoops == 0) Application.Exit();
 			}
 		}
 		#endregion

@@ -316,6 +316,8 @@ namespace TG.Engine
         private void RenderToScreen()
         {
             nglSwapBuffers(ref hHandles);
+            // A tool key this frame's tool did not take is not kept for a later tool.
+            FormInput.ClearToolKeys();
         }
         #endregion
 

@@ -41,8 +41,9 @@ namespace TG.Engine
 
 		#region Tool Keys
 
-		// The form sets these on KeyDown. TerrainTools runs every frame, so each reads true once
-		// only: reading clears it, and one key press acts once however long the key is held.
+		// The form sets these on KeyDown. Reading clears one, and RenderToScreen drops at the end
+		// of each frame those the frame's tool did not read, so one key press acts once, in the
+		// frame after it, however long the key is held.
 		bool bCopyFacePressed;
 		bool bKeyLockPressed;
 		bool bNudgeUpPressed;
@@ -82,6 +83,11 @@ namespace TG.Engine
 		{
 			get { return Take(ref bMarkFacePressed); }
 			set { bMarkFacePressed = value; }
+		}
+
+		public void ClearToolKeys()
+		{
+			bCopyFacePressed = bKeyLockPressed = bNudgeUpPressed = bNudgeDownPressed = bMarkFacePressed = false;
 		}
 
 		private bool Take(ref bool bPressed)

@@ -14,7 +14,7 @@ public class TexturesTests
 	static readonly Color[] Palette = { Color.Black, Color.FromArgb(255, 0, 0), Color.FromArgb(0, 255, 0), Color.FromArgb(0, 0, 255) };
 
 	/// <summary>A WAD3 file of mip textures; pixel (x, y) of each is the palette index it gives.</summary>
-	static byte[] MakeWAD(string[] sNames, int[] iWidths, Func<int, int, int, byte> Pixel)
+	internal static byte[] MakeWAD(string[] sNames, int[] iWidths, Func<int, int, int, byte> Pixel)
 	{
 		MemoryStream Stream = new MemoryStream();
 		BinaryWriter Writer = new BinaryWriter(Stream);

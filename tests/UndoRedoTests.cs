@@ -10,7 +10,7 @@ using Xunit;
 public class UndoRedoTests
 {
 	// A terrain of 4 by 4 quads (5 by 5 vertices, 10 apart), made as the New dialog makes one.
-	static clsEngine NewEngine()
+	internal static clsEngine NewEngine()
 	{
 		clsEngine Engine = new clsEngine(new clsConfig());
 		Engine.StartNewTerrain();
@@ -20,7 +20,7 @@ public class UndoRedoTests
 	}
 
 	// Heights, locks, textures and their alignment of the whole terrain.
-	static string State(clsTerrain Terrain)
+	internal static string State(clsTerrain Terrain)
 	{
 		StringBuilder sb = new StringBuilder();
 		for (int x = 0; x < Terrain.iXSize; x++)

@@ -5,8 +5,6 @@ namespace TG.Forms
 	using System.Drawing.Drawing2D;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using TG.Video;
-	using TG.Common;
 	using TG.Engine;
 
 	/// <summary>

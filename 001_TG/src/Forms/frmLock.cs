@@ -492,11 +492,13 @@ namespace TG.Forms
 			lblLower.Text = "Min: " + iLow.ToString();
 			lblUpper.Text = "Max: " + iHigh.ToString();
 			// These replace the designer's ±8192 limits, so both spin boxes stay within the
-			// terrain's actual height range.
-			numLower.Minimum = iLow;
-			numUpper.Minimum = iLow;
-			numLower.Maximum = iHigh;
-			numUpper.Maximum = iHigh;
+			// terrain's actual height range, widened to take in 0: 0 to 0 is "no height range",
+			// and a limit past 0 would move both boxes off it, so a lock by texture alone could
+			// not be asked for.
+			numLower.Minimum = Math.Min( iLow, 0 );
+			numUpper.Minimum = Math.Min( iLow, 0 );
+			numLower.Maximum = Math.Max( iHigh, 0 );
+			numUpper.Maximum = Math.Max( iHigh, 0 );
 		}
 	}
 }

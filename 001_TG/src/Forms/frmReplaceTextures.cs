@@ -296,6 +296,9 @@ namespace TG.Forms
 
 			this.tSelection = tReplace;
 
+			// Faces never point to a texture that is not loaded (as the paintbrush keeps it).
+			Engine.Textures.LoadTex(Engine.hHandles, tReplace);
+
 			// This must run after the loop, once no quad still refers to the replaced texture.
 			Engine.FreeUnusedTextures();
 

@@ -10,7 +10,7 @@ using Xunit;
 public class UndoRedoTests
 {
 	// A terrain of 4 by 4 quads (5 by 5 vertices, 10 apart), made as the New dialog makes one.
-	static clsEngine NewEngine()
+	internal static clsEngine NewEngine()
 	{
 		clsEngine Engine = new clsEngine(new clsConfig());
 		Engine.StartNewTerrain();

@@ -5,8 +5,6 @@ namespace TG.Forms
 	using System.Drawing.Drawing2D;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using TG.Video;
-	using TG.Common;
 	using TG.Engine;
 
 	/// <summary>
@@ -297,6 +295,9 @@ namespace TG.Forms
 			Engine.Terrain.UpdateTexCoords();
 
 			this.tSelection = tReplace;
+
+			// Faces never point to a texture that is not loaded (as the paintbrush keeps it).
+			Engine.Textures.LoadTex(Engine.hHandles, tReplace);
 
 			// This must run after the loop, once no quad still refers to the replaced texture.
 			Engine.FreeUnusedTextures();

@@ -1,0 +1,209 @@
+extern alias TG;
+
+using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using TG::TG;
+using TG::TG.Engine;
+using TG::TG.File_IO;
+using TG::TG.Forms;
+using TG::TG.Terrain;
+using Xunit;
+
+/// <summary>
+/// The main window as a user drives it: its menus clicked, its dialogs answered.
+/// </summary>
+public class MainWindowTests
+{
+	static T Field<T>(frmTerraGen Main, string sName)
+	{
+		return (T)typeof(frmTerraGen).GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main);
+	}
+
+	static void Call(frmTerraGen Main, string sMethod, params object[] Args)
+	{
+		typeof(frmTerraGen).GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main, Args);
+	}
+
+	// The menu item under the path of captions, "&" left out: Item(Main, "Tools", "Options").
+	static MenuItem Item(frmTerraGen Main, params string[] sPath)
+	{
+		Menu Current = Main.Menu;
+		foreach (string sText in sPath)
+		{
+			Menu Parent = Current;
+			Current = null;
+			foreach (MenuItem Next in Parent.MenuItems)
+				if (Next.Text.Replace("&", "") == sText) Current = Next;
+		}
+		return (MenuItem)Current;
+	}
+
+	// Clicks the item; while its handler runs (a dialog, the rendering loop), Answer is called
+	// until it returns true.
+	static void Click(MenuItem Menu, Func<bool> Answer)
+	{
+		using (Timer Answerer = new Timer())
+		{
+			Answerer.Interval = 100;
+			Answerer.Tick += delegate { if (Answer()) Answerer.Stop(); };
+			Answerer.Start();
+			Menu.PerformClick();
+		}
+	}
+
+	static frmTerraGen MainWindow()
+	{
+		frmTerraGen Main = new frmTerraGen(new string[0]);
+		Main.Show();
+		return Main;
+	}
+
+	[Fact]
+	public void OpenConfigFileReadsBackWhatSaveConfigFileWrites()
+	{
+		string sFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		Directory.CreateDirectory(sFolder);
+		new Bitmap(4, 4).Save(Path.Combine(sFolder, "a.png"));
+		string sFirst = Path.Combine(sFolder, "first.ini"), sSecond = Path.Combine(sFolder, "second.ini");
+
+		frmTerraGen Main = MainWindow();
+		clsEngine Engine = Field<clsEngine>(Main, "Engine");
+		Field<clsConfig>(Main, "Config").General.fGrid = 32f;
+		Field<clsConfig>(Main, "Config").Tools.Flatten.eRadius = enmRadius.numLarge;
+		Engine.SetInitBits(16, 16);
+		Engine.eRenderMode = enmRenderMode.numPoints;
+		Engine.Lightmap.vSunLocation.Y = -2.5f;
+		Engine.Camera.bWalkOnTerrain = true;
+		Engine.Textures.LoadDirectory(Engine.hHandles, sFolder, false);
+		Engine.Textures.LoadSky(Engine.hHandles, Path.Combine(sFolder, "a.png"), 3);
+		Field<clsTGM>(Main, "TGM").AddRecentFile("one.tgm");
+		Field<clsTGM>(Main, "TGM").AddRecentFile("two.tgm");
+		Main.BuildComboOptions();
+		Field<ComboBox>(Main, "cboRecentTextures").Items.Add("old");
+		Call(Main, "SaveConfigFile", sFirst);
+		Main.Dispose();
+
+		// A second window reads it; the packages and sky load once it shows.
+		Main = new frmTerraGen(new string[0]);
+		Call(Main, "OpenConfigFile", sFirst);
+		Main.Show();
+		Call(Main, "SaveConfigFile", sSecond);
+		Main.Dispose();
+
+		string sText = File.ReadAllText(sFirst);
+		Assert.Contains("Textures.Folder = " + sFolder, sText);
+		Assert.Contains("Engine.ColorBits = 16", sText);
+		Assert.Equal(sText, File.ReadAllText(sSecond));
+	}
+
+	[Fact]
+	public void ToolsMenuSelectsTheToolAndItsRadius()
+	{
+		frmTerraGen Main = MainWindow();
+		Item(Main, "Tools", "Smooth").PerformClick();
+		Item(Main, "Tools", "Effective Radius", "Large").PerformClick();
+
+		Assert.Equal(enmTool.numSmooth, Field<clsEngine>(Main, "Engine").Tools.eTool);
+		Assert.Equal(enmRadius.numLarge, Field<clsConfig>(Main, "Config").Tools.Smooth.eRadius);
+		Assert.True(Field<ToolBar>(Main, "tbarMain").Buttons[10].Pushed);
+		Assert.False(Field<ToolBar>(Main, "tbarMain").Buttons[7].Pushed);
+		Assert.Equal("Large", Field<StatusBarPanel>(Main, "pnlRadius").Text);
+		Main.Dispose();
+	}
+
+	[Fact]
+	public void RecentMapOpensAndSaveWritesItBack()
+	{
+		string sFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".tgm");
+		string sIni = Path.GetTempFileName();
+		frmTerraGen Main = MainWindow();
+		clsEngine Engine = Field<clsEngine>(Main, "Engine");
+		Engine.StartNewTerrain();
+		Engine.Terrain.GeneratePoints(6, 3, 16f, new Texture(0, 0));
+		Engine.EndNewTerrain(true);
+		Assert.True(Field<clsTGM>(Main, "TGM").SaveTGMFile(sFile));
+		Engine.Terrain.GeneratePoints(2, 2, 16f, new Texture(0, 0));
+		Engine.Terrain.bModified = false;
+		File.WriteAllText(sIni, "RecentFiles.TGM = " + sFile);
+		Call(Main, "OpenConfigFile", sIni);
+
+		// File > Recent Maps > the map: it loads, and the rendering loop runs until stopped.
+		Click(Item(Main, "File", "Recent Maps", sFile), delegate { Engine.ExitRenderLoop(); return true; });
+		Assert.Equal(7, Engine.Terrain.iXSize);
+		Assert.True(Item(Main, "File", "Save").Enabled);
+		Assert.StartsWith(Path.GetFileName(sFile), Main.Text);
+
+		// File > Save writes to the same file, without asking.
+		Engine.Terrain.vVertices[1, 1].vVertex.Z = 48f;
+		Item(Main, "File", "Save").PerformClick();
+		clsEngine Other = new clsEngine(new clsConfig());
+		Assert.True(new clsTGM(Other).OpenTGMFile(sFile));
+		Assert.Equal(48f, Other.Terrain.vVertices[1, 1].vVertex.Z);
+		Main.Dispose();
+	}
+
+	[Fact]
+	public void OptionsOkAppliesAndTheMainWindowWorksAgain()
+	{
+		frmTerraGen Main = MainWindow();
+		Form Options = null;
+		Click(Item(Main, "Tools", "Options"), delegate
+		{
+			foreach (Form Open in Application.OpenForms)
+				if (Open is frmOptions && Open.Visible) Options = Open;
+			if (Options == null) return false;
+			((NumericUpDown)Options.Controls.Find("numUndoRedoLevels", true)[0]).Value = 9;
+			Options.Controls.Find("txtWaterHeight", true)[0].Text = "-100";
+			((Button)Options.Controls.Find("cmdOK", true)[0]).PerformClick();
+			return true;
+		});
+
+		Assert.Equal(9, Field<clsConfig>(Main, "Config").General.iUndoRedoLevels);
+		Assert.Equal(-100f, Field<clsEngine>(Main, "Engine").fWaterHeight);
+		Assert.False(Options.Visible);
+		Assert.True(Main.Enabled);
+		Main.Dispose();
+	}
+
+	[Fact]
+	public void ChosenTextureIsCurrentAndFirstOfTheRecentOnes()
+	{
+		string sFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		Directory.CreateDirectory(sFolder);
+		new Bitmap(4, 4).Save(Path.Combine(sFolder, "a.png"));
+		new Bitmap(4, 4).Save(Path.Combine(sFolder, "b.png"));
+		frmTerraGen Main = MainWindow();
+		clsEngine Engine = Field<clsEngine>(Main, "Engine");
+		Engine.Textures.LoadDirectory(Engine.hHandles, sFolder, false);
+		Main.BuildComboOptions();
+
+		Field<ComboBox>(Main, "cboTextures").SelectedItem = "b";
+		ComboBox cboRecent = Field<ComboBox>(Main, "cboRecentTextures");
+		Assert.Equal(new Texture(0, 1), Engine.Textures.tCurrentTexture);
+		Assert.Equal(new object[] { "b", "a" }, new object[] { cboRecent.Items[0], cboRecent.Items[1] });
+
+		// Choosing a recent texture makes it current again.
+		cboRecent.SelectedIndex = 1;
+		Assert.Equal(new Texture(0, 0), Engine.Textures.tCurrentTexture);
+		Assert.Equal("a", Field<ComboBox>(Main, "cboTextures").SelectedItem);
+		Main.Dispose();
+	}
+
+	[Fact]
+	public void KeysHoldTheCameraMovesAndPressTheToolKeysOnce()
+	{
+		frmTerraGen Main = MainWindow();
+		clsFormInput Input = Field<clsEngine>(Main, "Engine").FormInput;
+		Call(Main, "frmTerraGen_KeyDown", Main, new KeyEventArgs(Keys.W));
+		Call(Main, "frmTerraGen_KeyDown", Main, new KeyEventArgs(Keys.M));
+		Assert.True(Input.bForward);
+		Assert.True(Input.bMarkFace);
+
+		Call(Main, "frmTerraGen_KeyUp", Main, new KeyEventArgs(Keys.W));
+		Assert.False(Input.bForward);
+		Main.Dispose();
+	}
+}

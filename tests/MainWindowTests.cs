@@ -193,7 +193,36 @@ public class MainWindowTests
 	}
 
 	[Fact]
-	public void KeysHoldTheCameraMovesAndPressTheToolKeysOnce()
+	public void MarkedFaceAlignmentIsShownAndSetInTheAlignmentBoxes()
+	{
+		string sFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		Directory.CreateDirectory(sFolder);
+		new Bitmap(4, 4).Save(Path.Combine(sFolder, "a.png"));
+		frmTerraGen Main = MainWindow();
+		clsEngine Engine = Field<clsEngine>(Main, "Engine");
+		Engine.Textures.LoadDirectory(Engine.hHandles, sFolder, false);
+		Engine.StartNewTerrain();
+		Engine.Terrain.GeneratePoints(4, 4, 10f, new Texture(0, 0));
+		Engine.EndNewTerrain(true);
+		NumericUpDown numUShift = Field<NumericUpDown>(Main, "numUShift");
+		Assert.False(numUShift.Enabled);
+
+		Engine.Terrain.qQuads[1, 2].dTexture.cOffset.U = 3f;
+		Engine.Tools.iCurrentSelection = 1 * 3 + 2;
+		Engine.Tools.vCurrentSelection = new Vertexi2(1, 2);
+		Engine.Tools.MarkFace();
+		Assert.True(numUShift.Enabled);
+		Assert.Equal(3m, numUShift.Value);
+
+		numUShift.Value = 8m;
+		Assert.Equal(8f, Engine.Terrain.qQuads[1, 2].dTexture.cOffset.U);
+		Item(Main, "Tools", "Textures", "Remove Mark").PerformClick();
+		Assert.False(numUShift.Enabled);
+		Main.Dispose();
+	}
+
+	[Fact]
+	public void KeysHoldTheCameraMovesAndPressTheToolKeys()
 	{
 		frmTerraGen Main = MainWindow();
 		clsFormInput Input = Field<clsEngine>(Main, "Engine").FormInput;

@@ -47,8 +47,9 @@ namespace TG.Forms
 				Engine.Textures.LoadSky(Engine.hHandles, Engine.Textures.SkyTextures[i].sFileName, i);
 			Engine.Textures.SwitchFilteringMode(Engine.hHandles, Engine.Textures.eTextureFilter);
 
-			//No map is loaded yet
+			//No map is loaded yet, and no face marked
 			SetMenuState(false);
+			Tools_MarkedChanged(this, EventArgs.Empty);
 			UpdateMenuChecks();
 			SelectGrid();
 			SelectEffectiveRadius();
@@ -75,6 +76,9 @@ namespace TG.Forms
 		//Enter the rendering loop ////////////////////////////////////////////////////////
 		private void RenderLoop()
 		{
+			//A new or opened map has no marked face
+			Tools_MarkedChanged(this, EventArgs.Empty);
+
 			iRenderLoops++;
 			Engine.EnterRenderLoop();
 			iRenderLoops--;

@@ -10,7 +10,8 @@ namespace TG.Forms
 		#region Instance variables
 
 		/// <summary>
-		/// Set by Exit just before Application.Exit, which closes this form once more.
+		/// Set by Exit; the Application.Exit that follows (Exit's or RenderLoop's) closes this
+		/// form once more.
 		/// </summary>
 		bool bExiting;
 

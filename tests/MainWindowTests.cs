@@ -54,6 +54,16 @@ public class MainWindowTests
 		}
 	}
 
+	// A folder of 4 by 4 images of these names, a package of textures.
+	static string ImageFolder(params string[] sNames)
+	{
+		string sFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		Directory.CreateDirectory(sFolder);
+		foreach (string sName in sNames)
+			new Bitmap(4, 4).Save(Path.Combine(sFolder, sName + ".png"));
+		return sFolder;
+	}
+
 	static frmTerraGen MainWindow()
 	{
 		frmTerraGen Main = new frmTerraGen(new string[0]);
@@ -64,9 +74,7 @@ public class MainWindowTests
 	[Fact]
 	public void OpenConfigFileReadsBackWhatSaveConfigFileWrites()
 	{
-		string sFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-		Directory.CreateDirectory(sFolder);
-		new Bitmap(4, 4).Save(Path.Combine(sFolder, "a.png"));
+		string sFolder = ImageFolder("a");
 		string sFirst = Path.Combine(sFolder, "first.ini"), sSecond = Path.Combine(sFolder, "second.ini");
 
 		frmTerraGen Main = MainWindow();
@@ -171,10 +179,7 @@ public class MainWindowTests
 	[Fact]
 	public void ChosenTextureIsCurrentAndFirstOfTheRecentOnes()
 	{
-		string sFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-		Directory.CreateDirectory(sFolder);
-		new Bitmap(4, 4).Save(Path.Combine(sFolder, "a.png"));
-		new Bitmap(4, 4).Save(Path.Combine(sFolder, "b.png"));
+		string sFolder = ImageFolder("a", "b");
 		frmTerraGen Main = MainWindow();
 		clsEngine Engine = Field<clsEngine>(Main, "Engine");
 		Engine.Textures.LoadDirectory(Engine.hHandles, sFolder, false);
@@ -195,9 +200,7 @@ public class MainWindowTests
 	[Fact]
 	public void MarkedFaceAlignmentIsShownAndSetInTheAlignmentBoxes()
 	{
-		string sFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-		Directory.CreateDirectory(sFolder);
-		new Bitmap(4, 4).Save(Path.Combine(sFolder, "a.png"));
+		string sFolder = ImageFolder("a");
 		frmTerraGen Main = MainWindow();
 		clsEngine Engine = Field<clsEngine>(Main, "Engine");
 		Engine.Textures.LoadDirectory(Engine.hHandles, sFolder, false);

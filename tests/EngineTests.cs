@@ -85,6 +85,7 @@ public class EngineTests
 		Engine.Tools.vCurrentSelection = new Vertexi2(0, 0);
 		Engine.FormInput.bCopyFace = true;
 		Call(Engine, "TerrainTools");
+		Call(Engine, "RenderToScreen");
 		Select(Engine.Tools, 3, 3);
 		Stroke(Engine, enmTool.numCopy, States);
 		Assert.Equal(new[] { 0f, fFlat }, new[] { v[4, 4].vVertex.Z, v[2, 2].vVertex.Z });

@@ -316,7 +316,8 @@ namespace TG.Engine
         private void RenderToScreen()
         {
             nglSwapBuffers(ref hHandles);
-            // A tool key this frame's tool did not take is not kept for a later tool.
+            // A tool key acts in the one frame after its press, whether this frame's tool took it
+            // or not.
             FormInput.ClearToolKeys();
         }
         #endregion

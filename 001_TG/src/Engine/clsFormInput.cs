@@ -41,60 +41,22 @@ namespace TG.Engine
 
 		#region Tool Keys
 
-		// The form sets these on KeyDown. Reading clears one, and RenderToScreen drops at the end
-		// of each frame those the frame's tool did not read, so one key press acts once, in the
-		// frame after it, however long the key is held.
-		bool bCopyFacePressed;
-		bool bKeyLockPressed;
-		bool bNudgeUpPressed;
-		bool bNudgeDownPressed;
-		bool bMarkFacePressed;
-
+		// The form sets these on KeyDown; RenderToScreen clears them at the end of each frame,
+		// so one key press acts once, in the frame after it, however long the key is held.
 		/// <summary>Copy tool: make the face under the cursor the copy source (or clear it).</summary>
-		public bool bCopyFace
-		{
-			get { return Take(ref bCopyFacePressed); }
-			set { bCopyFacePressed = value; }
-		}
-
+		public bool bCopyFace;
 		/// <summary>Touch-up tool: lock or unlock the chosen corner.</summary>
-		public bool bKeyLock
-		{
-			get { return Take(ref bKeyLockPressed); }
-			set { bKeyLockPressed = value; }
-		}
-
+		public bool bKeyLock;
 		/// <summary>Touch-up tool: raise the chosen corner by one grid step.</summary>
-		public bool bNudgeUp
-		{
-			get { return Take(ref bNudgeUpPressed); }
-			set { bNudgeUpPressed = value; }
-		}
-
+		public bool bNudgeUp;
 		/// <summary>Touch-up tool: lower the chosen corner by one grid step.</summary>
-		public bool bNudgeDown
-		{
-			get { return Take(ref bNudgeDownPressed); }
-			set { bNudgeDownPressed = value; }
-		}
-
+		public bool bNudgeDown;
 		/// <summary>Paintbrush: mark the face under the cursor for texture alignment (or clear it).</summary>
-		public bool bMarkFace
-		{
-			get { return Take(ref bMarkFacePressed); }
-			set { bMarkFacePressed = value; }
-		}
+		public bool bMarkFace;
 
 		public void ClearToolKeys()
 		{
-			bCopyFacePressed = bKeyLockPressed = bNudgeUpPressed = bNudgeDownPressed = bMarkFacePressed = false;
-		}
-
-		private bool Take(ref bool bPressed)
-		{
-			bool bReturn = bPressed;
-			bPressed = false;
-			return bReturn;
+			bCopyFace = bKeyLock = bNudgeUp = bNudgeDown = bMarkFace = false;
 		}
 
 		#endregion

@@ -9,8 +9,8 @@ namespace std
     public struct o { }
     public struct y { }
     public struct ae { }
-    public struct _Timevec { public unsafe void* _Timeptr; }
-    public struct locale { public unsafe void* _Ptr; }
+    public struct _Timevec { }
+    public struct locale { }
 
     /// <summary>A string: characters inline at offset 4 while bx (capacity) is below 16, else at bv.</summary>
     [StructLayout(LayoutKind.Explicit, Size = 28)]

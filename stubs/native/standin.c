@@ -13,16 +13,10 @@
 #define GL_MODELVIEW_MATRIX 0x0BA6
 #define GL_PROJECTION_MATRIX 0x0BA7
 #define GL_VIEWPORT 0x0BA2
-#define GL_VENDOR 0x1F00
-#define GL_RENDERER 0x1F01
-#define GL_VERSION 0x1F02
 #define GL_EXTENSIONS 0x1F03
-
-#define ERROR_INVALID_HANDLE 6
 
 typedef struct { int32_t left, top, right, bottom; } RECT;
 
-static uint32_t last_error;
 static uintptr_t last_handle;
 static unsigned int last_list;
 static void *selected_object;
@@ -51,9 +45,10 @@ int QueryPerformanceFrequency(int64_t *frequency)
     return 1;
 }
 
+/* No call of the stand-in fails, so there is no error to report. */
 uint32_t GetLastError(void)
 {
-    return last_error;
+    return 0;
 }
 
 /* user32: the stand-in has no windows of its own, so a client area has no size here. */
@@ -121,11 +116,6 @@ int DeleteObject(void *object)
 
 void *wglCreateContext(void *hdc)
 {
-    if (hdc == 0)
-    {
-        last_error = ERROR_INVALID_HANDLE;
-        return 0;
-    }
     return new_handle();
 }
 
@@ -158,15 +148,8 @@ void glDeleteLists(unsigned int list, int range) { }
 
 const unsigned char *glGetString(unsigned int name)
 {
-    switch (name)
+    if (name == GL_EXTENSIONS)
     {
-    case GL_VENDOR:
-        return (const unsigned char *)"Stand-in";
-    case GL_RENDERER:
-        return (const unsigned char *)"Stand-in renderer (draws nothing)";
-    case GL_VERSION:
-        return (const unsigned char *)"1.1.0";
-    case GL_EXTENSIONS:
         return (const unsigned char *)"GL_EXT_bgra GL_EXT_texture_edge_clamp";
     }
     return 0;

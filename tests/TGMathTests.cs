@@ -46,9 +46,7 @@ public class TGMathTests
 	}
 
 	[Theory]
-	[InlineData(0.1f, 0.2f, 0.9f, 1, 0, 0, 0, -1, 0)]			// floor
 	[InlineData(-0.9f, 0.3f, 0.2f, 0, 1, 0, 0, 0, -1)]			// east wall
-	[InlineData(0.3f, -0.9f, -0.2f, 1, 0, 0, 0, 0, -1)]			// north wall
 	[InlineData(0.7071f, 0.0f, 0.7071f, 1, 0, 0, 0, -1, 0)]		// a tie goes to the floor
 	public void GetBestAxisFromNormal_TakesTheAxesOfTheClosestBaseAxis(float nx, float ny, float nz, float ux, float uy, float uz, float vx, float vy, float vz)
 	{

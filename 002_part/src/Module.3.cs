@@ -42,8 +42,7 @@ internal unsafe partial class Module
     /// </summary>
     public static unsafe bool nglTerminate(GLHandles* Handle)
     {
-        wglMakeCurrent(null,
-                       null);
+        nglMakeNotCurrent();
         int iDeleted = wglDeleteContext((HGLRC__*)Handle->hGLRC);
         int iReleased = ReleaseDC((HWND__*)Handle->hWnd, (HDC__*)Handle->hDC);
         Handle->hGLRC = IntPtr.Zero;
@@ -57,7 +56,7 @@ internal unsafe partial class Module
     /// </summary>
     public static unsafe uint nglBuildFont(GLHandles* Handle)
     {
-        wglMakeCurrent((HDC__*)Handle->hDC, (HGLRC__*)Handle->hGLRC);
+        nglMakeCurrent(Handle);
         uint iFontBase = glGenLists(96);
         IntPtr faceName = Marshal.StringToHGlobalAnsi("Courier New");
         // Height -12 asks for 12-pixel characters; 700 is bold, 4 antialiased quality, 0x31 a
@@ -68,8 +67,7 @@ internal unsafe partial class Module
         wglUseFontBitmapsA((HDC__*)Handle->hDC, 32, 96, iFontBase);
         SelectObject((HDC__*)Handle->hDC, hOldFont);
         DeleteObject(hFont);
-        wglMakeCurrent(null,
-                       null);
+        nglMakeNotCurrent();
         return iFontBase;
     }
 
@@ -93,10 +91,9 @@ internal unsafe partial class Module
         space[0] = (sbyte)' ';
         space[1] = 0;
 
-        wglMakeCurrent((HDC__*)Handle->hDC, (HGLRC__*)Handle->hGLRC);
+        nglMakeCurrent(Handle);
         sbyte* pExtensions = (sbyte*)glGetString(0x1F03);  // GL_EXTENSIONS
-        wglMakeCurrent(null,
-                       null);
+        nglMakeNotCurrent();
         if (pExtensions == null)
         {
             return false;

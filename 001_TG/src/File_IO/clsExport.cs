@@ -267,15 +267,7 @@ namespace TG.File_IO
 		/// </summary>
 		protected clsVector MakeOrigin(float fSurfacePlain, params Vertex[] vVertices)
 		{
-			float fX = 0, fY = 0, fZ = 0;
-
-			foreach (Vertex v in vVertices)
-			{
-				fX += v.X;
-				fY += v.Y;
-				fZ += v.Z;
-			}
-			return new clsVector(fX / vVertices.Length, fY / vVertices.Length, (fZ / vVertices.Length + fSurfacePlain) / 2f);
+			return TGMath.MakeOrigin(fSurfacePlain, vVertices);
 		}
 
 		/// <summary>
@@ -283,9 +275,7 @@ namespace TG.File_IO
 		/// </summary>
 		protected clsVector MakeOrigin(float fLowest, float fHighest, params Vertex[] vVertices)
 		{
-			clsVector vOrigin = MakeOrigin(0f, vVertices);
-
-			return new clsVector(vOrigin.X, vOrigin.Y, (fLowest + fHighest) / 2f);
+			return TGMath.MakeOrigin(fLowest, fHighest, vVertices);
 		}
 
 		/// <summary>
@@ -310,7 +300,7 @@ namespace TG.File_IO
 
 			foreach (Vertex[] vFace in vFaces)
 			{
-				Vertex vNormal = Cross(vFace);
+				clsVector vNormal = MakeNormal(vFace);
 				// the normal must point away from the centre
 				if (vNormal.X * (vFace[1].X - vOrigin.X) + vNormal.Y * (vFace[1].Y - vOrigin.Y) + vNormal.Z * (vFace[1].Z - vOrigin.Z) < 0)
 					Array.Reverse(vFace);
@@ -329,23 +319,14 @@ namespace TG.File_IO
 		}
 
 		/// <summary>
-		/// The unit normal of a face from MakeFaces, pointing out of the brush
+		/// The unit normal of a face from MakeFaces, pointing out of the brush: the corners run
+		/// clockwise seen from outside, so it is TGMath's normal turned round
 		/// </summary>
 		protected clsVector MakeNormal(Vertex[] vFace)
 		{
-			Vertex n = Cross(vFace);
-			float fLength = (float)Math.Sqrt(n.X * n.X + n.Y * n.Y + n.Z * n.Z);
+			clsVector vNormal = TGMath.CalculateNormal(TGMath.MakeVectorArray(vFace));
 
-			return new clsVector(n.X / fLength, n.Y / fLength, n.Z / fLength);
-		}
-
-		// (v0 - v1) x (v2 - v1)
-		private static Vertex Cross(Vertex[] v)
-		{
-			float ax = v[0].X - v[1].X, ay = v[0].Y - v[1].Y, az = v[0].Z - v[1].Z;
-			float bx = v[2].X - v[1].X, by = v[2].Y - v[1].Y, bz = v[2].Z - v[1].Z;
-
-			return new Vertex(ay * bz - az * by, az * bx - ax * bz, ax * by - ay * bx);
+			return new clsVector(-vNormal.X, -vNormal.Y, -vNormal.Z);
 		}
 
 		/// <summary>

@@ -75,7 +75,7 @@ namespace TG.File_IO
 
 				WriteText(T3DFile, "            Begin Polygon Texture=" + ((i < 2) ? sTop : sSides) + " Flags=" + iFlags + "\n" +
 					"                Origin   " + MakeVector(vFaces[i][0]) + "\n" +
-					"                Normal   " + MakeVector(new Vertex(vNormal.X, vNormal.Y, vNormal.Z)) + "\n" +
+					"                Normal   " + MakeVector(vNormal.Vertex) + "\n" +
 					"                Pan      U=" + (int)dTexture.cOffset.U + " V=" + (int)dTexture.cOffset.V + "\n" +
 					"                TextureU " + MakeVector(vU) + "\n" +
 					"                TextureV " + MakeVector(vV) + "\n");

@@ -1,8 +1,5 @@
 extern alias TG;
 
-using System;
-using System.Drawing;
-using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using TG::TG;
@@ -15,7 +12,7 @@ using Xunit;
 /// </summary>
 public class DialogTests
 {
-	static T Find<T>(Form Dialog, string sName) where T : Control
+	internal static T Find<T>(Form Dialog, string sName) where T : Control
 	{
 		return (T)Dialog.Controls.Find(sName, true)[0];
 	}
@@ -23,19 +20,14 @@ public class DialogTests
 	// Presses the button; a message box it shows is closed as a user would close it.
 	static void Press(Form Dialog, string sButton)
 	{
-		using (Timer Closer = new Timer())
+		MainWindowTests.Click(Find<Button>(Dialog, sButton).PerformClick, delegate
 		{
-			Closer.Interval = 100;
-			Closer.Tick += delegate
+			foreach (Form Open in Application.OpenForms)
 			{
-				foreach (Form Open in Application.OpenForms)
-				{
-					if (Open.GetType().Name == "MessageBoxForm") { Open.Close(); return; }
-				}
-			};
-			Closer.Start();
-			Find<Button>(Dialog, sButton).PerformClick();
-		}
+				if (Open.GetType().Name == "MessageBoxForm") { Open.Close(); return true; }
+			}
+			return false;
+		});
 	}
 
 	// The 4 by 4 terrain of UndoRedoTests with a package of two images: "a", the texture (0, 0)
@@ -43,11 +35,7 @@ public class DialogTests
 	static clsEngine TexturedEngine(out Texture tB)
 	{
 		clsEngine Engine = UndoRedoTests.NewEngine();
-		string sFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-		Directory.CreateDirectory(sFolder);
-		new Bitmap(4, 4).Save(Path.Combine(sFolder, "a.png"));
-		new Bitmap(4, 4).Save(Path.Combine(sFolder, "b.png"));
-		Engine.Textures.LoadDirectory(Engine.hHandles, sFolder, false);
+		Engine.Textures.LoadDirectory(Engine.hHandles, MainWindowTests.ImageFolder("a", "b"), false);
 		Engine.Textures.GetTextureByName("b", out tB);
 		return Engine;
 	}

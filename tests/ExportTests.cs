@@ -58,11 +58,7 @@ public class ExportTests
 	public void TGM_SaveThenOpen_BringsBackTheTerrain()
 	{
 		// a package of two images, "a" and "b", loaded in both engines
-		string sFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-		Directory.CreateDirectory(sFolder);
-		foreach (string sName in new[] { "a", "b" })
-			using (Bitmap BMP = new Bitmap(8, 8))
-				BMP.Save(Path.Combine(sFolder, sName + ".bmp"));
+		string sFolder = MainWindowTests.ImageFolder("a", "b");
 		clsEngine Engine = MakeEngine();
 		Engine.Textures.LoadDirectory(Engine.hHandles, sFolder, false);
 		Engine.Terrain.qQuads[1, 1].tTexture = new Texture(0, 1);

@@ -41,21 +41,21 @@ public class MainWindowTests
 		return (MenuItem)Current;
 	}
 
-	// Clicks the item; while its handler runs (a dialog, the rendering loop), Answer is called
-	// until it returns true.
-	static void Click(MenuItem Menu, Func<bool> Answer)
+	// Clicks (a menu item's or button's PerformClick); while its handler runs (a dialog, the
+	// rendering loop), Answer is called until it returns true.
+	internal static void Click(Action PerformClick, Func<bool> Answer)
 	{
 		using (Timer Answerer = new Timer())
 		{
 			Answerer.Interval = 100;
 			Answerer.Tick += delegate { if (Answer()) Answerer.Stop(); };
 			Answerer.Start();
-			Menu.PerformClick();
+			PerformClick();
 		}
 	}
 
 	// A folder of 4 by 4 images of these names, a package of textures.
-	static string ImageFolder(params string[] sNames)
+	internal static string ImageFolder(params string[] sNames)
 	{
 		string sFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 		Directory.CreateDirectory(sFolder);
@@ -139,7 +139,7 @@ public class MainWindowTests
 		Call(Main, "OpenConfigFile", sIni);
 
 		// File > Recent Maps > the map: it loads, and the rendering loop runs until stopped.
-		Click(Item(Main, "File", "Recent Maps", sFile), delegate { Engine.ExitRenderLoop(); return true; });
+		Click(Item(Main, "File", "Recent Maps", sFile).PerformClick, delegate { Engine.ExitRenderLoop(); return true; });
 		Assert.Equal(7, Engine.Terrain.iXSize);
 		Assert.True(Item(Main, "File", "Save").Enabled);
 		Assert.StartsWith(Path.GetFileName(sFile), Main.Text);
@@ -158,14 +158,14 @@ public class MainWindowTests
 	{
 		frmTerraGen Main = MainWindow();
 		Form Options = null;
-		Click(Item(Main, "Tools", "Options"), delegate
+		Click(Item(Main, "Tools", "Options").PerformClick, delegate
 		{
 			foreach (Form Open in Application.OpenForms)
 				if (Open is frmOptions && Open.Visible) Options = Open;
 			if (Options == null) return false;
-			((NumericUpDown)Options.Controls.Find("numUndoRedoLevels", true)[0]).Value = 9;
-			Options.Controls.Find("txtWaterHeight", true)[0].Text = "-100";
-			((Button)Options.Controls.Find("cmdOK", true)[0]).PerformClick();
+			DialogTests.Find<NumericUpDown>(Options, "numUndoRedoLevels").Value = 9;
+			DialogTests.Find<TextBox>(Options, "txtWaterHeight").Text = "-100";
+			DialogTests.Find<Button>(Options, "cmdOK").PerformClick();
 			return true;
 		});
 

@@ -197,7 +197,7 @@ namespace TG.Forms
             this.Hide();
         }
 
-        private void lnkNemsTools_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        internal void lnkNemsTools_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             // Any failure to open the link is swallowed, and the click then does nothing.
             try

@@ -632,17 +632,10 @@ namespace TG.Forms
 
 		#region Help Menu
 
-		//Open the tools' web page, the one the about box links to /////////////////////////
+		//Open the tools' web page: the about box's link /////////////////////////////////////
 		private void cmdNemsTools_Click(object sender, System.EventArgs e)
 		{
-			//Any failure to open the link is swallowed, as in the about box
-			try
-			{
-				System.Diagnostics.Process.Start("http://tools.example/");
-			}
-			catch(Exception)
-			{
-			}
+			About.lnkNemsTools_LinkClicked(sender, null);
 		}
 
 		//Online help is on the same page //////////////////////////////////////////////////

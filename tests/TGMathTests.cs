@@ -35,9 +35,9 @@ public class TGMathTests
 		// The top face of a MAP brush down to the plane z = -64: seen from inside the brush the
 		// points already run counter-clockwise, so the normal faces in and the MAP plane normal,
 		// its opposite, faces out.
-		Vertex v1 = new Vertex(0, 0, 0), v2 = new Vertex(0, 64, 0), v3 = new Vertex(64, 0, 0);
-		clsVector vOrigin = TGMath.MakeOrigin(-64.0f, v1, v2, v3);
-		clsVector[] vPoints = TGMath.MakeVectorArray(v1.X, v1.Y, v1.Z, v2.X, v2.Y, v2.Z, v3.X, v3.Y, v3.Z);
+		clsVector[] vPoints = TGMath.MakeVectorArray(new Vertex[] { new Vertex(0, 0, 0), new Vertex(0, 64, 0), new Vertex(64, 0, 0) });
+		clsVector vOrigin = TGMath.MakeOrigin(vPoints);
+		vOrigin.Z = -32.0f;
 
 		clsVector[] vArranged = TGMath.ArrangeCCW(vOrigin, vPoints);
 

@@ -60,30 +60,6 @@ namespace TG
 		}
 
 		/// <summary>
-		/// A point inside the brush that runs from the surface points down (or up) to the plane at
-		/// fSurfacePlain: below their mean, halfway to the plane.
-		/// </summary>
-		public static clsVector MakeOrigin(float fSurfacePlain, params Vertex[] pVertices)
-		{
-			clsVector vOrigin = MakeOrigin(MakeVectorArray(pVertices));
-
-			vOrigin.Z = (vOrigin.Z + fSurfacePlain) / 2.0f;
-			return vOrigin;
-		}
-
-		/// <summary>
-		/// A point inside the upright brush over the outline pVertices from fLowest to fHighest: the
-		/// outline's mean, halfway up.
-		/// </summary>
-		public static clsVector MakeOrigin(float fLowest, float fHighest, params Vertex[] pVertices)
-		{
-			clsVector vOrigin = MakeOrigin(MakeVectorArray(pVertices));
-
-			vOrigin.Z = (fLowest + fHighest) / 2.0f;
-			return vOrigin;
-		}
-
-		/// <summary>
 		/// Orders the face's points clockwise as seen from vOrigin, so that its normal faces away
 		/// from vOrigin.
 		/// </summary>

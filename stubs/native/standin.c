@@ -150,7 +150,7 @@ const unsigned char *glGetString(unsigned int name)
 {
     if (name == GL_EXTENSIONS)
     {
-        return (const unsigned char *)"GL_EXT_bgra GL_EXT_texture_edge_clamp";
+        return (const unsigned char *)"";
     }
     return 0;
 }

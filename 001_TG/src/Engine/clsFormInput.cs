@@ -42,7 +42,7 @@ namespace TG.Engine
 		#region Tool Keys
 
 		// The form sets these on KeyDown; RenderToScreen clears them at the end of each frame,
-		// so one key press acts once, in the frame after it, however long the key is held.
+		// so each KeyDown acts once, in the frame after it; a held key's auto-repeat acts again.
 		/// <summary>Copy tool: make the face under the cursor the copy source (or clear it).</summary>
 		public bool bCopyFace;
 		/// <summary>Touch-up tool: lock or unlock the chosen corner.</summary>

@@ -263,19 +263,27 @@ namespace TG.File_IO
 		}
 
 		/// <summary>
-		/// Centre of the brush between the vertices and the plain at height fSurfacePlain
+		/// Centre of the brush between the vertices and the plain at height fSurfacePlain: below
+		/// their mean, halfway to the plain
 		/// </summary>
 		protected clsVector MakeOrigin(float fSurfacePlain, params Vertex[] vVertices)
 		{
-			return TGMath.MakeOrigin(fSurfacePlain, vVertices);
+			clsVector vOrigin = TGMath.MakeOrigin(TGMath.MakeVectorArray(vVertices));
+
+			vOrigin.Z = (vOrigin.Z + fSurfacePlain) / 2.0f;
+			return vOrigin;
 		}
 
 		/// <summary>
-		/// Centre of the brush over the outline of the vertices from fLowest to fHighest
+		/// Centre of the brush over the outline of the vertices from fLowest to fHighest: the
+		/// outline's mean, halfway up
 		/// </summary>
 		protected clsVector MakeOrigin(float fLowest, float fHighest, params Vertex[] vVertices)
 		{
-			return TGMath.MakeOrigin(fLowest, fHighest, vVertices);
+			clsVector vOrigin = TGMath.MakeOrigin(TGMath.MakeVectorArray(vVertices));
+
+			vOrigin.Z = (fLowest + fHighest) / 2.0f;
+			return vOrigin;
 		}
 
 		/// <summary>

@@ -18,7 +18,7 @@ public class DialogTests
 	}
 
 	// Presses the button; a message box it shows is closed as a user would close it.
-	static void Press(Form Dialog, string sButton)
+	internal static void Press(Form Dialog, string sButton)
 	{
 		MainWindowTests.Click(Find<Button>(Dialog, sButton).PerformClick, delegate
 		{
@@ -83,30 +83,6 @@ public class DialogTests
 		Assert.Equal(new[] { 7, 4 }, new[] { Engine.Terrain.iXSize, Engine.Terrain.iYSize });
 		Assert.Equal(-96f, Engine.Terrain.vVertices[0, 0].vVertex.X);
 		Assert.Equal(48f, Engine.Terrain.vVertices[6, 3].vVertex.Y);
-	}
-
-	[Fact]
-	public void GenerateRunsTheCheckedStepsAndRegenerateRunsThemAgain()
-	{
-		clsEngine Engine = UndoRedoTests.NewEngine();
-		frmTerrain Terrain = new frmTerrain(Engine);
-		Terrain.Show();
-		Terrain.ContextMenu.MenuItems[0].PerformClick();
-		Find<CheckBox>(Terrain, "chkShift").Checked = true;
-		Find<TextBox>(Terrain, "txtShift").Text = "5";
-		Find<CheckBox>(Terrain, "chkKnockToGrid").Checked = true;
-		Find<TextBox>(Terrain, "txtGrid").Text = "1";
-		Press(Terrain, "cmdGenerate");
-		Assert.Equal(5f, Engine.Terrain.vVertices[2, 3].vVertex.Z);
-		Assert.False(Terrain.Visible);
-
-		StatusBar statBar = new StatusBar();
-		statBar.Panels.Add("");
-		Terrain.Regenerate(statBar);
-		Assert.Equal(10f, Engine.Terrain.vVertices[4, 0].vVertex.Z);
-
-		Engine.UndoRedoManager.UndoEvent();
-		Assert.Equal(5f, Engine.Terrain.vVertices[4, 0].vVertex.Z);
 	}
 
 	[Fact]

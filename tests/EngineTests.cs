@@ -112,6 +112,44 @@ public class EngineTests
 	}
 
 	[Fact]
+	public void ChosenToolRunsOnAfterASmallerMapOrWithNoPackages()
+	{
+		// Face (3, 3) of the 4 by 4 map is the copy source; the new map has one face.
+		clsEngine Engine = UndoRedoTests.NewEngine();
+		Engine.Tools.eTool = enmTool.numCopy;
+		Select(Engine.Tools, 3, 3);
+		Engine.FormInput.bCopyFace = true;
+		Call(Engine, "TerrainTools");
+		Engine.StartNewTerrain();
+		Engine.Terrain.GeneratePoints(1, 1, 10f, new Texture(0, 0));
+		Engine.EndNewTerrain(true);
+		// The loop outlines the copy source while the Copy tool is chosen and there is one.
+		if (Engine.Tools.iCopyFace != -1) Call(Engine, "HighlightCopy");
+
+		// The Paintbrush stays chosen when the last package is removed.
+		Select(Engine.Tools, 0, 0);
+		Engine.Tools.eTool = enmTool.numPaintbrush;
+		Engine.FormInput.bLeftMousePressed = true;
+		Call(Engine, "TerrainTools");
+	}
+
+	[Fact]
+	public void RemovingAPackageMovesTheLaterPackagesDown()
+	{
+		clsEngine Engine = UndoRedoTests.NewEngine();
+		foreach (string[] sNames in new[] { new[] { "a" }, new[] { "b" }, new[] { "c", "d" } })
+			Engine.Textures.LoadDirectory(Engine.hHandles, MainWindowTests.ImageFolder(sNames), false);
+		Engine.Terrain.SetTextureData(new Vertexi2(1, 1), new Texture(1, 0));
+		Engine.Terrain.SetTextureData(new Vertexi2(2, 2), new Texture(2, 1));
+		Engine.LockAllPoints();
+		Engine.Textures.tCurrentTexture = new Texture(2, 1);
+
+		Engine.RemoveWADFile(1);
+		Assert.Equal(new[] { new Texture(0, 0), new Texture(1, 1), new Texture(1, 1) }, new[] { Engine.Terrain.qQuads[1, 1].tTexture, Engine.Terrain.qQuads[2, 2].tTexture, Engine.Textures.tCurrentTexture });
+		Assert.Equal("d", Engine.Textures.GetTextureName(Engine.Textures.tCurrentTexture));
+	}
+
+	[Fact]
 	public void EngineRunsAFrameOnTheStandIn()
 	{
 		using (Form frm = new Form())

@@ -108,6 +108,42 @@ public class MainWindowTests
 	}
 
 	[Fact]
+	public void GenerateRunsTheDialogsCheckedStepsAndRegenerateRunsThemAgain()
+	{
+		frmTerraGen Main = MainWindow();
+		clsEngine Engine = Field<clsEngine>(Main, "Engine");
+		Engine.StartNewTerrain();
+		Engine.Terrain.GeneratePoints(4, 4, 10f, new Texture(0, 0));
+		Engine.EndNewTerrain(true);
+		frmTerrain Terrain = Field<frmTerrain>(Main, "Terrain");
+		bool bOpenAfterWarning = false;
+
+		// Terrain > Generate with nothing checked warns and stays open; then shift by 5, knock to 1.
+		Click(Item(Main, "Terrain", "Generate").PerformClick, delegate
+		{
+			if (!Terrain.Visible) return false;
+			Terrain.ContextMenu.MenuItems[0].PerformClick();
+			DialogTests.Press(Terrain, "cmdGenerate");
+			bOpenAfterWarning = Terrain.Visible;
+			DialogTests.Find<CheckBox>(Terrain, "chkShift").Checked = true;
+			DialogTests.Find<TextBox>(Terrain, "txtShift").Text = "5";
+			DialogTests.Find<CheckBox>(Terrain, "chkKnockToGrid").Checked = true;
+			DialogTests.Find<TextBox>(Terrain, "txtGrid").Text = "1";
+			DialogTests.Press(Terrain, "cmdGenerate");
+			return true;
+		});
+		Assert.True(bOpenAfterWarning);
+		Assert.Equal(5f, Engine.Terrain.vVertices[2, 3].vVertex.Z);
+		Assert.False(Terrain.Visible);
+
+		Item(Main, "Terrain", "Regenerate").PerformClick();
+		Assert.Equal(10f, Engine.Terrain.vVertices[4, 0].vVertex.Z);
+		Engine.UndoRedoManager.UndoEvent();
+		Assert.Equal(5f, Engine.Terrain.vVertices[4, 0].vVertex.Z);
+		Main.Dispose();
+	}
+
+	[Fact]
 	public void ToolsMenuSelectsTheToolAndItsRadius()
 	{
 		frmTerraGen Main = MainWindow();

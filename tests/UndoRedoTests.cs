@@ -134,12 +134,13 @@ public class UndoRedoTests
 	public void ErodeTerrainMovesSteepDropsDownhill()
 	{
 		clsTerrain Terrain = Spike();
-		// A drop of 5 over 10 is gentler than 45 degrees and stays.
+		// A drop of 5 over 10 is gentler than 45 degrees and stays. Even the full factor leaves
+		// the spike above its neighbours.
 		Terrain.vVertices[0, 0].vVertex.Z = 5f;
-		Terrain.ErodeTerrain(1, 0.5f, 0.1f);
+		Terrain.ErodeTerrain(1, 0.5f, 1f);
 
-		Assert.Equal(60f, Terrain.vVertices[2, 2].vVertex.Z, 3);
-		Assert.Equal(10f, Terrain.vVertices[1, 2].vVertex.Z, 3);
+		Assert.Equal(50f, Terrain.vVertices[2, 2].vVertex.Z, 3);
+		Assert.Equal(12.5f, Terrain.vVertices[1, 2].vVertex.Z, 3);
 		Assert.Equal(0f, Terrain.vVertices[2, 3].vVertex.Z);
 		Assert.Equal(0f, Terrain.vVertices[1, 1].vVertex.Z);
 		Assert.Equal(5f, Terrain.vVertices[0, 0].vVertex.Z);

@@ -203,8 +203,9 @@ namespace TG.Engine
             int x, y;
             Texture tNone = new Texture(0, 0);
 
-            // The package is destroyed first, and then every face that used it is reset to texture
-            // (0, 0). Indices of the other packages on faces are left as they are.
+            // The package is destroyed first, and then every face that used it, locked or not, is
+            // reset to texture (0, 0). Faces of the later packages move down one index, as their
+            // packages do.
             Textures.DestroyWADFile(hHandles, bWAD);
 
             // The loops stop one short of the size because there is one face fewer than points
@@ -215,7 +216,11 @@ namespace TG.Engine
                 {
                     if (Terrain.qQuads[x, y].tTexture.bWADFile == bWAD)
                     {
-                        Terrain.SetTextureData(new Vertexi2(x, y), tNone);
+                        Terrain.qQuads[x, y].tTexture = tNone;
+                    }
+                    else if (Terrain.qQuads[x, y].tTexture.bWADFile > bWAD)
+                    {
+                        Terrain.qQuads[x, y].tTexture.bWADFile--;
                     }
                 }
             }
@@ -363,6 +368,7 @@ namespace TG.Engine
             Tools.iCurrentSelection = -1;
             Tools.iSelection = -1;
             Tools.iMarkedFace = -1;
+            Tools.iCopyFace = -1;
         }
 
         public void EndNewTerrain(bool bSuccessful)

@@ -253,10 +253,15 @@ namespace TG.Engine
 
 			WADS.RemoveAt(iWAD);
 
-			// Like the faces, the current texture falls back to (0, 0) when its package goes.
+			// Like the faces, the current texture falls back to (0, 0) when its package goes, and
+			// moves down one index with a later package.
 			if (tCurrentTexture.bWADFile == iWAD)
 			{
 				tCurrentTexture = new Texture(0, 0);
+			}
+			else if (tCurrentTexture.bWADFile > iWAD)
+			{
+				tCurrentTexture.bWADFile--;
 			}
 		}
 
@@ -390,6 +395,9 @@ namespace TG.Engine
 		/// <summary>Gives the texture a GL texture from its image, unless it has one.</summary>
 		public void LoadTex(GLHandles hHandles, int iWAD, int iTexture)
 		{
+			// With every package removed, the current texture names none.
+			if (iWAD >= WADS.Count) return;
+
 			WADTexture Tex = GetTex(iWAD, iTexture);
 
 			if (Tex.uiTexture == 0)

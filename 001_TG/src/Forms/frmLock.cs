@@ -184,7 +184,6 @@ namespace TG.Forms
 			// 
 			// cmdApply
 			// 
-			this.cmdApply.DialogResult = DialogResult.Cancel;
 			this.cmdApply.FlatStyle = FlatStyle.System;
 			this.cmdApply.Location = new Point( 144, 272 );
 			this.cmdApply.Name = "cmdApply";
@@ -311,7 +310,6 @@ namespace TG.Forms
 				&& txtTexture.Text.Trim().Length == 0 )
 			{
 				MessageBox.Show( "No operation selected.", "Terrain Generator", MessageBoxButtons.OK, MessageBoxIcon.Warning );
-				// Apply's DialogResult is Cancel, so None is set here to keep the dialog open.
 				DialogResult = DialogResult.None;
 				return;
 			}
@@ -456,7 +454,7 @@ namespace TG.Forms
 				}
 				Cursor = Cursors.Default;
 			}
-			// Set explicitly because Apply's designer DialogResult is Cancel.
+			// Apply has no designer DialogResult, so that a mistake above keeps the dialog open.
 			DialogResult = DialogResult.OK;
 		}
 

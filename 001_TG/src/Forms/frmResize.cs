@@ -178,7 +178,6 @@ namespace TG.Forms
 			// 
 			// cmdOK
 			// 
-			this.cmdOK.DialogResult = DialogResult.OK;
 			this.cmdOK.FlatStyle = FlatStyle.System;
 			this.cmdOK.Location = new Point(144, 120);
 			this.cmdOK.Name = "cmdOK";

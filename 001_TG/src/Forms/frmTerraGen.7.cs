@@ -687,11 +687,7 @@ namespace TG.Forms
 
 			if(Engine.Textures.WADS.Count == 0) return;
 
-			//The current texture may name a package or texture that is gone
-			Texture tTexture = Engine.Textures.tCurrentTexture;
-			if(tTexture.bWADFile >= Engine.Textures.WADS.Count || tTexture.sWADTexture >= Engine.Textures.GetTextureCount(tTexture.bWADFile))
-				tTexture = new Texture(0, 0);
-			SelectTexture(tTexture);
+			SelectTexture(Engine.Textures.tCurrentTexture);
 		}
 
 		//Make a texture current and show it in the lists //////////////////////////////////

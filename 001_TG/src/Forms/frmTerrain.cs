@@ -1377,7 +1377,6 @@ namespace TG.Forms
 			// 
 			// cmdGenerate
 			// 
-			this.cmdGenerate.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.cmdGenerate.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.cmdGenerate.Location = new System.Drawing.Point(248, 232);
 			this.cmdGenerate.Name = "cmdGenerate";

@@ -10,9 +10,11 @@ namespace TG.Terrain
 
 		/// <summary>
 		/// Lets steep slopes crumble: on each pass, wherever two neighbouring vertices differ by
-		/// more than a slope of fSteep * 90 degrees allows, fFactor of the drop moves from the
-		/// higher to the lower. With fLength 8 and fSteep 0.5 (45 degrees), a drop of 20 is steep
-		/// and fFactor 0.05 moves 1. Locked vertices keep their height, as in the other passes.
+		/// more than a slope of fSteep * 90 degrees allows, the pair goes fFactor of the way to
+		/// level, shared with the up to 4 pairs each vertex is in: fFactor * drop / 8 moves from
+		/// the higher to the lower, so even fFactor 1 leaves each vertex between its old height
+		/// and its neighbours'. With fLength 8 and fSteep 0.5 (45 degrees), a drop of 20 is steep
+		/// and fFactor 0.4 moves 1. Locked vertices keep their height, as in the other passes.
 		/// </summary>
 		public void ErodeTerrain(int iIterations, float fSteep, float fFactor)
 		{
@@ -50,8 +52,8 @@ namespace TG.Terrain
 			// The sign of the drop carries the material downhill either way.
 			if (Math.Abs(fDrop) > fTalus)
 			{
-				fChange[iX1, iY1] -= fDrop * fFactor;
-				fChange[iX2, iY2] += fDrop * fFactor;
+				fChange[iX1, iY1] -= fDrop * fFactor / 8;
+				fChange[iX2, iY2] += fDrop * fFactor / 8;
 			}
 		}
 

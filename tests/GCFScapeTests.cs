@@ -99,6 +99,18 @@ public class GCFScapeTests : IDisposable
         Assert.Equal(Big, File.ReadAllBytes(Path.Combine(dir, "big.bin")));
         Assert.Equal(Big, File.ReadAllBytes(Path.Combine(dir, "out", "maps", "sub", "big.bin")));
         Assert.Equal(Hello, File.ReadAllBytes(Path.Combine(dir, "out", "maps", "a.txt")));
+
+        // A file stands where the folder would go: the error is written in red.
+        File.WriteAllText(Path.Combine(dir, "maps"), "");
+        Call("ExtractItem", dir, 1);
+        Assert.Equal(Color.Red.ToArgb(), LineColour("Error extracting " + Path.Combine(dir, "maps")));
+    }
+
+    int LineColour(string start)
+    {
+        var console = Field<RichTextBox>("txtConsole");
+        console.Select(console.Text.IndexOf(start), start.Length);
+        return console.SelectionColor.ToArgb();
     }
 
     [Theory]
@@ -113,12 +125,28 @@ public class GCFScapeTests : IDisposable
         else
             WriteArchive(path, version);
         Call("OpenGCFFile", path);
+        Assert.Equal(Color.Red.ToArgb(), LineColour("Error opening " + path));
         var console = Field<RichTextBox>("txtConsole");
-        console.Select(console.Text.IndexOf("Error opening " + path), 5);
-        Assert.Equal(Color.Red.ToArgb(), console.SelectionColor.ToArgb());
         // Only the first archive was open: closing again logs no second "closed." line.
         Call("CloseGCFFile");
         Assert.Single(console.Lines, l => l.EndsWith(" closed."));
         Assert.Empty(Field<TreeView>("treGCFFile").Nodes);
+    }
+
+    [Fact]
+    public void ConsoleSelectAllCopiesItWholeAndClearAllEmptiesIt()
+    {
+        var console = Field<RichTextBox>("txtConsole");
+        for (int i = 0; i < 12; i++) Call("WriteLine", "line " + i, Color.Black);
+        console.Focus();
+        Application.DoEvents();
+        Field<MenuItem>("btnSelectAllConsoleText").PerformClick();
+        Field<MenuItem>("btnCopyConsoleText").PerformClick();
+        Assert.Equal(console.Text, Clipboard.GetText());
+        // Some lines selected with the mouse, then Clear All.
+        console.Select(50, 40);
+        Application.DoEvents();
+        Field<MenuItem>("btnClearConsoleText").PerformClick();
+        Assert.Equal("", console.Text);
     }
 }

@@ -141,7 +141,15 @@ namespace GCFScape
 				}
 				return;
 			}
-			Directory.CreateDirectory(sPath);
+			try
+			{
+				Directory.CreateDirectory(sPath);
+			}
+			catch (IOException)
+			{
+				WriteLine("Error extracting " + sPath + ".", Color.Red);
+				return;
+			}
 			for (uint i = Module.GCFFirstItem(GCFFile, (uint)iDirectoryIndex); i != 0; i = Module.GCFNextItem(GCFFile, i))
 			{
 				ExtractItem(sPath, (int)i);

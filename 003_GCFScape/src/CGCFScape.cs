@@ -339,11 +339,14 @@ namespace GCFScape
 
 		private void btnSelectAllConsoleText_Click(object sender, System.EventArgs e)
 		{
-			txtConsole.SelectAll();
+			// Under Mono, SelectAll selects nothing the first time; Select takes the whole text.
+			txtConsole.Select(0, txtConsole.TextLength);
 		}
 
 		private void btnClearConsoleText_Click(object sender, System.EventArgs e)
 		{
+			// Under Mono, clearing a selection that spans lines throws while the scrollbar shrinks.
+			txtConsole.Select(0, 0);
 			txtConsole.Clear();
 		}
 

@@ -1,5 +1,7 @@
 extern alias TG;
 
+using System;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using TG::TG;
@@ -195,5 +197,33 @@ public class DialogTests
 		Assert.True(Engine.Textures.GetTextureLoaded(tB.bWADFile, tB.sWADTexture));
 		Engine.UndoRedoManager.UndoEvent();
 		Assert.Equal("aaaa" + "aaaa" + "aaaa" + "aaaa", Textures(Engine, tB));
+	}
+
+	[Fact]
+	public void BrowseTexturesThumbnailClickSelectsItsTextureAndADoubleClickPicksIt()
+	{
+		Texture tB;
+		clsEngine Engine = TexturedEngine(out tB);
+		frmBrowseTextures Browse = new frmBrowseTextures(Engine);
+		Browse.Show();
+		Browse.BuildTree();
+		Find<TreeView>(Browse, "treWADS").SelectedNode = Find<TreeView>(Browse, "treWADS").Nodes[0].Nodes[0];
+
+		// The list holds a picture and its caption for "a", then for "b".
+		Control[] Boxes = new Control[4];
+		Browse.pnlTextureList.Controls.CopyTo(Boxes, 0);
+		Raise(Boxes[2], "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 3, 3, 0));
+		Assert.Equal(tB, Browse.pnlTextureList.tSelection);
+		Raise(Boxes[1], "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 2, 3, 3, 0));
+		Raise(Boxes[1], "OnDoubleClick", EventArgs.Empty);
+		Assert.Equal(new Texture(0, 0), Browse.pnlTextureList.tSelection);
+		Assert.True(Browse.bNewTexSelected);
+		Assert.False(Browse.Visible);
+	}
+
+	// A picture's or caption's own event, as a click on it raises it.
+	static void Raise(Control Box, string sEvent, EventArgs e)
+	{
+		typeof(Control).GetMethod(sEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Box, new object[] { e });
 	}
 }

@@ -261,7 +261,7 @@ public class MainWindowTests
 	}
 
 	[Fact]
-	public void KeysHoldTheCameraMovesAndPressTheToolKeys()
+	public void KeysHoldTheCameraMovesAndPressTheToolKeysAndTheMenuShortcuts()
 	{
 		frmTerraGen Main = MainWindow();
 		clsFormInput Input = Field<clsEngine>(Main, "Engine").FormInput;
@@ -272,6 +272,16 @@ public class MainWindowTests
 
 		Call(Main, "frmTerraGen_KeyUp", Main, new KeyEventArgs(Keys.W));
 		Assert.False(Input.bForward);
+
+		// With a map open, Ctrl+Z reaches Edit > Undo and undoes the last of two steps, once.
+		clsEngine Engine = Field<clsEngine>(Main, "Engine");
+		Engine.StartNewTerrain();
+		Engine.Terrain.GeneratePoints(2, 2, 10f, new Texture(0, 0));
+		Engine.EndNewTerrain(true);
+		Engine.InverseLockedPoints();
+		Engine.InverseLockedPoints();
+		Call(Main, "frmTerraGen_KeyDown", Main, new KeyEventArgs(Keys.Control | Keys.Z));
+		Assert.True(Engine.Terrain.vVertices[0, 0].bLocked);
 		Main.Dispose();
 	}
 }

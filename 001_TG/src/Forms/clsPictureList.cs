@@ -71,9 +71,10 @@ namespace TG.Forms
             box_pic.Location = new Point(xPos, yPos);
             box_pic.Size = new Size(iSize, iSize);
             box_pic.SizeMode = PictureBoxSizeMode.StretchImage;
-            // Disabled so the boxes take no input themselves. Selection works from coordinates
-            // through GetSelected.
-            box_pic.Enabled = false;
+            // The boxes hand their clicks on to the list, which selects from coordinates through
+            // GetSelected.
+            box_pic.MouseDown += new MouseEventHandler(Box_MouseDown);
+            box_pic.DoubleClick += new System.EventHandler(Box_DoubleClick);
             this.Controls.Add(box_pic);
 
             Label box_label = new Label();
@@ -83,7 +84,8 @@ namespace TG.Forms
             box_label.BackColor = Color.Black;
             box_label.ForeColor = Color.White;
             box_label.TextAlign = ContentAlignment.TopCenter;
-            box_label.Enabled = false;
+            box_label.MouseDown += new MouseEventHandler(Box_MouseDown);
+            box_label.DoubleClick += new System.EventHandler(Box_DoubleClick);
             this.Controls.Add(box_label);
 
             TG.Engine.Texture texTexture = new TG.Engine.Texture();
@@ -231,6 +233,18 @@ namespace TG.Forms
                 box_texTexture.Picture.BorderStyle = BorderStyle.Fixed3D;
                 box_texTexture.Label.BackColor = Color.Blue;
             }
+        }
+
+        // A press on a picture or caption, in the list's own coordinates
+        private void Box_MouseDown(object sender, MouseEventArgs e)
+        {
+            Control Box = (Control)sender;
+            OnMouseDown(new MouseEventArgs(e.Button, e.Clicks, e.X + Box.Left, e.Y + Box.Top, e.Delta));
+        }
+
+        private void Box_DoubleClick(object sender, System.EventArgs e)
+        {
+            OnDoubleClick(e);
         }
 
         private struct TextureBox

@@ -1830,7 +1830,6 @@ namespace TG.Forms
             // cboRecentTextures
             // 
             this.cboRecentTextures.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboRecentTextures.ItemHeight = 13;
             this.cboRecentTextures.Location = new System.Drawing.Point(6, 240);
             this.cboRecentTextures.Name = "cboRecentTextures";
             this.cboRecentTextures.Size = new System.Drawing.Size(128, 21);
@@ -1870,7 +1869,6 @@ namespace TG.Forms
             // cboWADFiles
             // 
             this.cboWADFiles.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboWADFiles.ItemHeight = 13;
             this.cboWADFiles.Location = new System.Drawing.Point(6, 160);
             this.cboWADFiles.Name = "cboWADFiles";
             this.cboWADFiles.Size = new System.Drawing.Size(128, 21);
@@ -1882,7 +1880,6 @@ namespace TG.Forms
             // cboTextures
             // 
             this.cboTextures.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboTextures.ItemHeight = 13;
             this.cboTextures.Location = new System.Drawing.Point(6, 200);
             this.cboTextures.Name = "cboTextures";
             this.cboTextures.Size = new System.Drawing.Size(128, 21);

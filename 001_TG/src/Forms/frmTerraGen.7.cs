@@ -135,7 +135,12 @@ namespace TG.Forms
 		//Keys down and up /////////////////////////////////////////////////////////////////
 		private void frmTerraGen_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			//Keys with Ctrl or Alt belong to the menus
+			//Under Mono the rendering loop's DoEvents skips the menus' shortcuts, so they are looked
+			//up here; on Windows a shortcut never gets this far
+			Message msg = new Message();
+			if(ProcessCmdKey(ref msg, e.KeyData)) { e.Handled = true; return; }
+
+			//Other keys with Ctrl or Alt belong to the menus
 			if(e.Control || e.Alt) return;
 
 			SetCameraKey(e.KeyCode, true);

@@ -141,6 +141,7 @@ public class GCFScapeTests : IDisposable
         console.Focus();
         Application.DoEvents();
         Field<MenuItem>("btnSelectAllConsoleText").PerformClick();
+        Assert.True(Field<MenuItem>("btnCopyConsoleText").Enabled);
         Field<MenuItem>("btnCopyConsoleText").PerformClick();
         Assert.Equal(console.Text, Clipboard.GetText());
         // Some lines selected with the mouse, then Clear All.

@@ -339,8 +339,10 @@ namespace GCFScape
 
 		private void btnSelectAllConsoleText_Click(object sender, System.EventArgs e)
 		{
-			// Under Mono, SelectAll selects nothing the first time; Select takes the whole text.
+			// Under Mono, SelectAll selects nothing the first time; Select takes the whole text, but
+			// raises SelectionChanged before the selection is whole, so Copy is enabled here.
 			txtConsole.Select(0, txtConsole.TextLength);
+			txtConsole_SelectionChanged(txtConsole, EventArgs.Empty);
 		}
 
 		private void btnClearConsoleText_Click(object sender, System.EventArgs e)

@@ -25,83 +25,58 @@ namespace TG.File_IO
 		/// <param name="sFileName">The file to write</param>
 		public override void Export(string sFileName)
 		{
-			BinaryWriter MAPFile;
+			WriteFile(sFileName, WriteMAP);
+		}
 
-			try
-			{
-				// FileMode.Create overwrites an existing file of the same name.
-				MAPFile = new BinaryWriter(new FileStream(sFileName, FileMode.Create, FileAccess.Write));
-			}
-			catch (Exception e)
-			{
-				MessageBox.Show(e.Message, "Terrain Generator Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-				// Nothing was opened, so there is nothing to close.
-				return;
-			}
+		private void WriteMAP(BinaryWriter MAPFile)
+		{
+			Write(MAPFile, "{\n");
+			Write(MAPFile, "  \"classname\" \"worldspawn\"\n");
+			// The version key appears only when the newer alignment format is chosen, matching
+			// the face format written in WriteFace.
+			if (Engine.Config.Exportation.bMAP220) Write(MAPFile, "  \"mapversion\" \"220\"\n");
 
-			try
+			if (Engine.Config.Exportation.bMAPFuncGroup)
 			{
+				// With grouping on, worldspawn is closed right after its key/values so that
+				// surface, hints and sky each become their own func_group entity. Without
+				// grouping, the brushes stay inside worldspawn and the single closing brace is
+				// written only at the end.
+				Write(MAPFile, "}\n");
+
+				// save surface
 				Write(MAPFile, "{\n");
-				Write(MAPFile, "  \"classname\" \"worldspawn\"\n");
-				// The version key appears only when the newer alignment format is chosen, matching
-				// the face format written in WriteFace.
-				if (Engine.Config.Exportation.bMAP220) Write(MAPFile, "  \"mapversion\" \"220\"\n");
+				Write(MAPFile, "  \"classname\" \"func_group\"\n");
+				// ExportTerrain, ExportHints and ExportSky call back into the brush writers
+				// below.
+				ExportTerrain(MAPFile);
+				Write(MAPFile, "}\n");
 
-				if (Engine.Config.Exportation.bMAPFuncGroup)
-				{
-					// With grouping on, worldspawn is closed right after its key/values so that
-					// surface, hints and sky each become their own func_group entity. Without
-					// grouping, the brushes stay inside worldspawn and the single closing brace is
-					// written only at the end.
-					Write(MAPFile, "}\n");
+				// save hints
+				Write(MAPFile, "{\n");
+				Write(MAPFile, "  \"classname\" \"func_group\"\n");
+				ExportHints(MAPFile);
+				Write(MAPFile, "}\n");
 
-					// save surface
-					Write(MAPFile, "{\n");
-					Write(MAPFile, "  \"classname\" \"func_group\"\n");
-					// ExportTerrain, ExportHints and ExportSky call back into the brush writers
-					// below.
-					ExportTerrain(MAPFile);
-					Write(MAPFile, "}\n");
-
-					// save hints
-					Write(MAPFile, "{\n");
-					Write(MAPFile, "  \"classname\" \"func_group\"\n");
-					ExportHints(MAPFile);
-					Write(MAPFile, "}\n");
-
-					// save skybox
-					Write(MAPFile, "{\n");
-					Write(MAPFile, "  \"classname\" \"func_group\"\n");
-					ExportSky(MAPFile);
-					Write(MAPFile, "}\n");
-				}
-				else
-				{
-					// save surface
-					ExportTerrain(MAPFile);
-
-					// save hints
-					ExportHints(MAPFile);
-
-					// save skybox
-					ExportSky(MAPFile);
-
-					// done
-					Write(MAPFile, "}\n");
-				}
+				// save skybox
+				Write(MAPFile, "{\n");
+				Write(MAPFile, "  \"classname\" \"func_group\"\n");
+				ExportSky(MAPFile);
+				Write(MAPFile, "}\n");
 			}
-			catch (Exception e)
+			else
 			{
-				MessageBox.Show(e.Message, "Terrain Generator Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-				// The error is reported here and not passed on, so the caller cannot tell that the
-				// export failed.
-				return;
-			}
-			finally
-			{
-				// Runs after an error too, so the stream is always released. A file that failed
-				// partway is left on disk incomplete.
-				MAPFile.Close();
+				// save surface
+				ExportTerrain(MAPFile);
+
+				// save hints
+				ExportHints(MAPFile);
+
+				// save skybox
+				ExportSky(MAPFile);
+
+				// done
+				Write(MAPFile, "}\n");
 			}
 		}
 

@@ -21,35 +21,7 @@ namespace TG.File_IO
 
         public override void Export(string sFileName)
         {
-            BinaryWriter TXTFile;
-
-            try
-            {
-                // Plain bytes are written through BinaryWriter so output has no encoding preamble
-                // and no length prefixes.
-                TXTFile = new BinaryWriter(new FileStream(sFileName, FileMode.Create, FileAccess.Write));
-            }
-            catch (Exception e)
-            {
-                MessageBox.Show(e.Message, "Terrain Generator Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-
-            try
-            {
-                ExportTerrain(TXTFile);
-            }
-            catch (Exception e)
-            {
-                MessageBox.Show(e.Message, "Terrain Generator Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            finally
-            {
-                // Runs on both the success and error paths, so the file is closed even when an
-                // export step throws.
-                TXTFile.Close();
-            }
+            WriteFile(sFileName, ExportTerrain);
         }
 
         protected override void ExportBrush(BinaryWriter TXTFile, ExportColor Color, string sTexture, TTextureData dTexture,

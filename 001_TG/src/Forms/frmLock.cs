@@ -310,7 +310,6 @@ namespace TG.Forms
 				&& txtTexture.Text.Trim().Length == 0 )
 			{
 				MessageBox.Show( "No operation selected.", "Terrain Generator", MessageBoxButtons.OK, MessageBoxIcon.Warning );
-				DialogResult = DialogResult.None;
 				return;
 			}
 
@@ -320,7 +319,6 @@ namespace TG.Forms
 				if( numLower.Value >= numUpper.Value )
 				{
 					MessageBox.Show( "Lower bound must be smaller then upper bound.", "Terrain Generator", MessageBoxButtons.OK, MessageBoxIcon.Warning );
-					DialogResult = DialogResult.None;
 					return;
 				}
 
@@ -387,7 +385,6 @@ namespace TG.Forms
 				if( !Engine.Textures.GetTextureByName( txtTexture.Text, out tTexture ) )
 				{
 					MessageBox.Show( "Texture \"" + txtTexture.Text + "\" not found.", "Terrain Generator", MessageBoxButtons.OK, MessageBoxIcon.Warning );
-					DialogResult = DialogResult.None;
 					return;
 				}
 				Cursor = Cursors.WaitCursor;

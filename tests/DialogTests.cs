@@ -22,14 +22,16 @@ public class DialogTests
 	// Presses the button; a message box it shows is closed as a user would close it.
 	internal static void Press(Form Dialog, string sButton)
 	{
-		MainWindowTests.Click(Find<Button>(Dialog, sButton).PerformClick, delegate
+		MainWindowTests.Click(Find<Button>(Dialog, sButton).PerformClick, CloseMessageBox);
+	}
+
+	internal static bool CloseMessageBox()
+	{
+		foreach (Form Open in Application.OpenForms)
 		{
-			foreach (Form Open in Application.OpenForms)
-			{
-				if (Open.GetType().Name == "MessageBoxForm") { Open.Close(); return true; }
-			}
-			return false;
-		});
+			if (Open.GetType().Name == "MessageBoxForm") { Open.Close(); return true; }
+		}
+		return false;
 	}
 
 	// The 4 by 4 terrain of UndoRedoTests with a package of two images: "a", the texture (0, 0)
@@ -85,6 +87,15 @@ public class DialogTests
 		Assert.Equal(new[] { 7, 4 }, new[] { Engine.Terrain.iXSize, Engine.Terrain.iYSize });
 		Assert.Equal(-96f, Engine.Terrain.vVertices[0, 0].vVertex.X);
 		Assert.Equal(48f, Engine.Terrain.vVertices[6, 3].vVertex.Y);
+
+		// A length of a tenth still sets the last column and row.
+		New.Show();
+		Find<TextBox>(New, "txtXLength").Text = "20";
+		Find<TextBox>(New, "txtYLength").Text = "20";
+		Find<TextBox>(New, "txtSize").Text = "0.1";
+		Press(New, "cmdOK");
+		Assert.Equal(1f, Engine.Terrain.vVertices[20, 20].vVertex.X, 4);
+		Assert.Equal(1f, Engine.Terrain.vVertices[20, 20].vVertex.Y, 4);
 	}
 
 	[Fact]
@@ -94,6 +105,10 @@ public class DialogTests
 		Engine.Terrain.vVertices[2, 2].vVertex.Z = 7f;
 		frmResize Resize = new frmResize(Engine);
 		Resize.Show();
+		// A size of 0 is refused and stores nothing.
+		Find<TextBox>(Resize, "txtSize").Text = "0";
+		Press(Resize, "cmdOK");
+		Assert.Equal(256f, Engine.Config.Generation.GeneratePoints.fSize);
 		Find<TextBox>(Resize, "txtSize").Text = "20";
 		Press(Resize, "cmdOK");
 
@@ -133,7 +148,7 @@ public class DialogTests
 	}
 
 	[Fact]
-	public void LockByTextureAloneWorksOnATerrainAboveZero()
+	public void LockByTextureAloneOrWithARangeWorksOnATerrainAboveZero()
 	{
 		Texture tB;
 		clsEngine Engine = TexturedEngine(out tB);
@@ -150,6 +165,11 @@ public class DialogTests
 		Engine.LockAllPoints();
 		Lock(Engine, 0, 0, "b", "radSubtract");
 		Assert.Equal("..LLL" + "..LLL" + "LLLLL" + "LLL.." + "LLL..", Locks(Engine));
+
+		// Set with a range and a texture locks both: (1, 3) at 20 and the quads of "b".
+		Engine.Terrain.vVertices[1, 3].vVertex.Z = 20f;
+		Lock(Engine, 15, 20, "b", "radSet");
+		Assert.Equal("LL..." + "LL..." + "....." + ".L.LL" + "...LL", Locks(Engine));
 	}
 
 	[Fact]

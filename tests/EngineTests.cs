@@ -150,6 +150,20 @@ public class EngineTests
 	}
 
 	[Fact]
+	public void MovingAPackageUpOrDownKeepsEachFaceOnItsTexture()
+	{
+		clsEngine Engine = UndoRedoTests.NewEngine();
+		foreach (string[] sNames in new[] { new[] { "a" }, new[] { "b", "c" } })
+			Engine.Textures.LoadDirectory(Engine.hHandles, MainWindowTests.ImageFolder(sNames), false);
+		Engine.Terrain.SetTextureData(new Vertexi2(2, 2), new Texture(1, 1));
+
+		Engine.MoveWADFileUp(0);
+		Assert.Equal(new[] { "a", "c" }, new[] { Engine.Textures.GetTextureName(Engine.Terrain.qQuads[1, 1].tTexture), Engine.Textures.GetTextureName(Engine.Terrain.qQuads[2, 2].tTexture) });
+		Engine.MoveWADFileDown(1);
+		Assert.Equal(new[] { new Texture(0, 0), new Texture(1, 1) }, new[] { Engine.Terrain.qQuads[1, 1].tTexture, Engine.Terrain.qQuads[2, 2].tTexture });
+	}
+
+	[Fact]
 	public void EngineRunsAFrameOnTheStandIn()
 	{
 		using (Form frm = new Form())

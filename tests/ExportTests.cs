@@ -83,6 +83,12 @@ public class ExportTests
 		Assert.Equal(90f, Other.Terrain.qQuads[1, 0].dTexture.fRotation);
 		Assert.Equal("b", Other.Textures.GetTextureName(Other.Terrain.qQuads[1, 1].tTexture));
 		Assert.Equal("a", Other.Textures.GetTextureName(Other.Terrain.qQuads[0, 1].tTexture));
+
+		// A file cut short is refused with a message, and the new terrain it began is ended.
+		byte[] bFile = File.ReadAllBytes(sFile);
+		File.WriteAllBytes(sFile, bFile.Take(bFile.Length / 2).ToArray());
+		MainWindowTests.Click(() => Assert.False(TGM.OpenTGMFile(sFile)), DialogTests.CloseMessageBox);
+		Assert.True(Other.bStartRendering);
 	}
 
 	[Theory]

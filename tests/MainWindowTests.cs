@@ -74,7 +74,10 @@ public class MainWindowTests
 	[Fact]
 	public void OpenConfigFileReadsBackWhatSaveConfigFileWrites()
 	{
+		// A folder whose name has a letter past ASCII
 		string sFolder = ImageFolder("a");
+		Directory.Move(sFolder, sFolder + "\u00e9");
+		sFolder += "\u00e9";
 		string sFirst = Path.Combine(sFolder, "first.ini"), sSecond = Path.Combine(sFolder, "second.ini");
 
 		frmTerraGen Main = MainWindow();

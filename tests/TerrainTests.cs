@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using TG::TG.Engine;
 using TG::TG.Terrain;
 using Xunit;
 
@@ -88,6 +89,26 @@ public class TerrainTests
 	}
 
 	[Fact]
+	public void EachFaultLineRunsThroughTwoOfTheVerticesItPicksFrom()
+	{
+		// On 2 by 2 quads the lines are picked through the vertices (0 or 1, 0 or 1); what moves
+		// lies on the left of both, each seen from one of its vertices toward the other.
+		clsTerrain Terrain = UndoRedoTests.NewEngine().Terrain;
+		Terrain.GeneratePoints(2, 2, 10f, new Texture(0, 0));
+		PointF[] Picks = { new PointF(-10, -10), new PointF(-10, 0), new PointF(0, -10), new PointF(0, 0) };
+		var Lines = from p in Picks from q in Picks where p != q select new { p, q };
+		Func<PointF, PointF, TVertex, bool> Left = (p, q, v) => (q.X - p.X) * (v.vVertex.Y - p.Y) - (q.Y - p.Y) * (v.vVertex.X - p.X) > 0;
+
+		for (int i = 0; i < 100; i++)
+		{
+			Terrain.ResetTerrain(0f);
+			Terrain.GenerateFaultLines(1, 50f);
+			List<TVertex> Vertices = Terrain.vVertices.Cast<TVertex>().ToList();
+			Assert.Contains(Lines.SelectMany(a => Lines.Select(b => new { a, b })), w => Vertices.All(v => (v.vVertex.Z != 0) == (Left(w.a.p, w.a.q, v) && Left(w.b.p, w.b.q, v))));
+		}
+	}
+
+	[Fact]
 	public void FlattenZeroAreasRaisesTheHeightsShareOfTheRangeToTheFactor()
 	{
 		// From the lowest, -15, over the range of 40: a quarter of the way up becomes a sixteenth.
@@ -143,8 +164,15 @@ public class TerrainTests
 	[Fact]
 	public void HeightLightingShadesFromTheLowestToTheHighest()
 	{
-		clsTerrain Terrain = Slope();
+		// A flat terrain is all at the lowest.
+		clsTerrain Terrain = UndoRedoTests.NewEngine().Terrain;
 		clsLightmap Lightmap = new clsLightmap(Terrain);
+		Lightmap.eLightingMode = enmLightingMode.numHeight;
+		Lightmap.UpdateLightmap();
+		Assert.Equal(0f, Terrain.vVertices[1, 2].rgbColor.G);
+
+		Terrain = Slope();
+		Lightmap = new clsLightmap(Terrain);
 		Lightmap.eLightingMode = enmLightingMode.numHeight;
 		Lightmap.UpdateLightmap();
 		for (int x = 0; x < Terrain.iXSize; x++)

@@ -376,6 +376,9 @@ namespace TG.Engine
         private unsafe void SetupVertexArrays()
         {
             GL.glEnableClientState(GL_VERTEX_ARRAY);
+            // OpenGL reads the vertices in the passes up to UnsetupVertexArrays, so they stay
+            // pinned until then.
+            hVertices = GCHandle.Alloc(Terrain.vVertices, GCHandleType.Pinned);
             fixed (TVertex* pVertices = &Terrain.vVertices[0, 0])
             {
                 // Both arrays read from the interleaved vertices, so the stride is the whole
@@ -396,6 +399,7 @@ namespace TG.Engine
                 nglUnlockArrays();
             }
             GL.glDisableClientState(GL_VERTEX_ARRAY);
+            hVertices.Free();
         }
 
         private unsafe void RenderTerrain()

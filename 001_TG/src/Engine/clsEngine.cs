@@ -72,6 +72,8 @@ namespace TG.Engine
         #region " Selection Buffer Variables "
         private const int SELECTIONBUFFERSIZE = 1024;
         private uint[] iSelectionBuffer;
+        private GCHandle hSelectionBuffer;
+        private GCHandle hVertices;
         private uint iCulledCount;
         #endregion
 
@@ -230,8 +232,8 @@ namespace TG.Engine
 
         public void MoveWADFileUp(byte bWAD)
         {
-            // The last package cannot move further up. Faces are renumbered before Textures
-            // reorders its list, so that face indices and package order stay in step.
+            // The last package cannot move further up. Faces of the two packages swap indices
+            // before Textures swaps the packages, so that each face keeps its texture.
             if (bWAD == Textures.WADS.Count - 1)
             {
                 return;
@@ -246,6 +248,10 @@ namespace TG.Engine
                     if (Terrain.qQuads[x, y].tTexture.bWADFile == bWAD)
                     {
                         Terrain.qQuads[x, y].tTexture.bWADFile++;
+                    }
+                    else if (Terrain.qQuads[x, y].tTexture.bWADFile == bWAD + 1)
+                    {
+                        Terrain.qQuads[x, y].tTexture.bWADFile--;
                     }
                 }
             }
@@ -270,6 +276,10 @@ namespace TG.Engine
                     if (Terrain.qQuads[x, y].tTexture.bWADFile == bWAD)
                     {
                         Terrain.qQuads[x, y].tTexture.bWADFile--;
+                    }
+                    else if (Terrain.qQuads[x, y].tTexture.bWADFile == bWAD - 1)
+                    {
+                        Terrain.qQuads[x, y].tTexture.bWADFile++;
                     }
                 }
             }
@@ -533,11 +543,12 @@ namespace TG.Engine
         {
             int[] iViewport = new int[4];
 
+            // OpenGL writes hit records into the array until StopPicking, up to
+            // SELECTIONBUFFERSIZE entries, so it stays pinned until then.
+            hSelectionBuffer = GCHandle.Alloc(iSelectionBuffer, GCHandleType.Pinned);
             fixed (uint* pBuffer = &iSelectionBuffer[0])
             {
-                // The selection buffer must be registered before switching to GL_SELECT. The
-                // pointer is only pinned inside this block, and OpenGL writes hit records into the
-                // array later, up to SELECTIONBUFFERSIZE entries.
+                // The selection buffer must be registered before switching to GL_SELECT.
                 GL.glSelectBuffer(SELECTIONBUFFERSIZE, pBuffer);
             }
             GL.glRenderMode(GL_SELECT);
@@ -575,6 +586,8 @@ namespace TG.Engine
             uint uiName = 0;
 
             GL.glEnableClientState(GL_VERTEX_ARRAY);
+            // OpenGL reads the vertices when the faces are drawn, so they stay pinned until then.
+            hVertices = GCHandle.Alloc(Terrain.vVertices, GCHandleType.Pinned);
             fixed (Vertex* pVertices = &Terrain.vVertices[0, 0].vVertex)
             {
                 // The stride is the size of the whole TVertex, so only the position part of each
@@ -582,7 +595,7 @@ namespace TG.Engine
                 // contiguously row by row in the 2D array.
                 GL.glVertexPointer(3, GL_FLOAT, sizeof(TVertex), pVertices);
             }
-            GL.glEnable(GL_DEPTH_FUNC);
+            GL.glEnable(GL_DEPTH_TEST);
 
             for (x = 0; x < Terrain.iXSize - 1; x++)
             {
@@ -608,6 +621,7 @@ namespace TG.Engine
             }
 
             GL.glDisableClientState(GL_VERTEX_ARRAY);
+            hVertices.Free();
         }
 
         private void PickVertex()
@@ -673,10 +687,11 @@ namespace TG.Engine
             GL.glVertex3f(vPos.X - fHalf, vPos.Y + fHalf, vPos.Z + fHalf);
             GL.glVertex3f(vPos.X - fHalf, vPos.Y + fHalf, vPos.Z - fHalf);
 
-            GL.glVertex3f(vPos.X - fHalf, vPos.Y + fHalf, vPos.Z - fHalf);
-            GL.glVertex3f(vPos.X - fHalf, vPos.Y + fHalf, vPos.Z + fHalf);
-            GL.glVertex3f(vPos.X - fHalf, vPos.Y - fHalf, vPos.Z + fHalf);
-            GL.glVertex3f(vPos.X - fHalf, vPos.Y - fHalf, vPos.Z - fHalf);
+            // Right
+            GL.glVertex3f(vPos.X + fHalf, vPos.Y + fHalf, vPos.Z - fHalf);
+            GL.glVertex3f(vPos.X + fHalf, vPos.Y + fHalf, vPos.Z + fHalf);
+            GL.glVertex3f(vPos.X + fHalf, vPos.Y - fHalf, vPos.Z + fHalf);
+            GL.glVertex3f(vPos.X + fHalf, vPos.Y - fHalf, vPos.Z - fHalf);
 
             GL.glEnd();
             GL.glPopName();
@@ -692,6 +707,7 @@ namespace TG.Engine
             // Switching back to GL_RENDER returns the number of hit records. A negative value
             // means the buffer overflowed, and it is treated the same as no hit.
             int iHits = GL.glRenderMode(GL_RENDER);
+            hSelectionBuffer.Free();
 
             if (iHits > 0)
             {

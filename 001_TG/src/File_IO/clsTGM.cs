@@ -202,7 +202,7 @@ namespace TG.File_IO
                 Engine.Config.Generation.GeneratePoints.fSize = Header300.fLength;
 
                 // StartNewTerrain must be matched by exactly one EndNewTerrain on each path that
-                // reaches it; the exception path below does not call it.
+                // reaches it, the exception path below included.
                 Engine.StartNewTerrain();
 
                 // The grid is rebuilt with the current texture first, so quads whose stored name
@@ -263,6 +263,9 @@ namespace TG.File_IO
             catch (Exception e)
             {
                 MessageBox.Show(e.Message, "Terrain Generator Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // A read that failed after StartNewTerrain ends the new terrain as failed.
+                if (!Engine.bStartRendering)
+                    Engine.EndNewTerrain(false);
                 TGMFile.Close();
                 return false;
             }
@@ -395,7 +398,7 @@ namespace TG.File_IO
         {
             // Drops the oldest entries from the end; a setting of zero or less empties the list
             // and hides the menu.
-            while (RecentFiles.Count > Engine.Config.General.iRecentMapCount)
+            while (RecentFiles.Count > 0 && RecentFiles.Count > Engine.Config.General.iRecentMapCount)
             {
                 RecentFiles.RemoveAt(RecentFiles.Count - 1);
             }

@@ -106,7 +106,7 @@ namespace TG.Forms
                 box_pic.Width = iWidth;
                 box_pic.Height = iHeight;
 
-                box_label.Top = iPadding + iHeight;
+                box_label.Top = box_pic.Top + iHeight;
                 box_label.Width = iWidth;
             }
             else

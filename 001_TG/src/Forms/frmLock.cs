@@ -392,11 +392,15 @@ namespace TG.Forms
 				// perform the check
 				if( radSet.Checked == true )
 				{
-					for( int x = 0; x < Engine.Terrain.iXSize; x++ )
+					// The height pass, when it ran, already cleared the locks and set its range.
+					if( numLower.Value == 0m && numUpper.Value == 0m )
 					{
-						for( int z = 0; z < Engine.Terrain.iYSize; z++ )
+						for( int x = 0; x < Engine.Terrain.iXSize; x++ )
 						{
-							Engine.Terrain.vVertices[x, z].bLocked = false;
+							for( int z = 0; z < Engine.Terrain.iYSize; z++ )
+							{
+								Engine.Terrain.vVertices[x, z].bLocked = false;
+							}
 						}
 					}
 					// Quads are one fewer per axis than vertices, e.g. 4x4 vertices give 3x3

@@ -444,13 +444,13 @@ namespace TG.Forms
 
             try
             {
-                // The float values are cut to whole numbers for display, so 2.7 shows as 2.
-                // Applying without editing then writes back 2.
-                this.numCameraSpeed.Value = (int)Engine.Camera.fWalkSpeed;
-                this.numCameraBoost.Value = (int)Engine.Camera.fTurboBoost;
-                this.numNearClipPlain.Value = (int)Engine.Frustum.fZNear;
-                this.numFarClipPlain.Value = (int)Engine.Frustum.fZFar;
-                this.numFieldOfView.Value = (int)Engine.Frustum.fFieldOfView;
+                // The float values are set as they are, so applying without editing writes them back
+                // unchanged.
+                this.numCameraSpeed.Value = (decimal)Engine.Camera.fWalkSpeed;
+                this.numCameraBoost.Value = (decimal)Engine.Camera.fTurboBoost;
+                this.numNearClipPlain.Value = (decimal)Engine.Frustum.fZNear;
+                this.numFarClipPlain.Value = (decimal)Engine.Frustum.fZFar;
+                this.numFieldOfView.Value = (decimal)Engine.Frustum.fFieldOfView;
             }
             catch { }
 

@@ -280,8 +280,7 @@ namespace TG.Forms {
 			TerraGen = pTerraGen;
 			BrowseTextures = pBrowseTextures;
 			// The displacement dialog is built once per options form and shares this form's engine
-			// and texture browser instead of getting its own copies. It isn't added to components,
-			// so the Dispose below doesn't release it.
+			// and texture browser instead of getting its own copies. The Dispose below releases it.
 			VMFDisplacementOptions = new frmVMFDisplacementOptions(pEngine, pBrowseTextures);
 			frmTerraGen.HideAsClose(VMFDisplacementOptions);
 			// This runs last so that Config, Engine, TerraGen, BrowseTextures and
@@ -293,7 +292,7 @@ namespace TG.Forms {
 
 		/// <summary>
 		/// When disposing is true, this releases the designer's component container and everything
-		/// in it. When it is false, only base.Dispose runs.
+		/// in it, and the displacement dialog. When it is false, only base.Dispose runs.
 		/// </summary>
 		protected override void Dispose( bool disposing ) {
 			if( disposing ) {
@@ -302,6 +301,7 @@ namespace TG.Forms {
 				if(components != null) {
 					components.Dispose();
 				}
+				VMFDisplacementOptions.Dispose();
 			}
 			// This always runs, whichever way disposing is set, so the base form frees its window
 			// handle and child controls on both paths.

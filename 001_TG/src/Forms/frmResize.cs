@@ -307,20 +307,20 @@ namespace TG.Forms
 
 		private void cmdOK_Click(object sender, System.EventArgs e)
 		{
+			int iXLength, iYLength;
+			float fSize;
+
 			//Check to make sure values are valid
 			try
 			{
-				// Config fields are assigned before the range check, so a rejected entry can leave
-				// earlier fields already stored.
-				this.Engine.Config.Generation.GeneratePoints.iXLength = System.Convert.ToInt32(this.txtXLength.Text);
-				this.Engine.Config.Generation.GeneratePoints.iYLength = System.Convert.ToInt32(this.txtYLength.Text);
-				this.Engine.Config.Generation.GeneratePoints.fSize = System.Convert.ToSingle(this.txtSize.Text);
-				this.Engine.Config.Generation.GeneratePoints.bRetainScale = this.chkRetainScale.Checked;
+				// The config is assigned only after the range check, so a rejected entry stores
+				// nothing.
+				iXLength = System.Convert.ToInt32(this.txtXLength.Text);
+				iYLength = System.Convert.ToInt32(this.txtYLength.Text);
+				fSize = System.Convert.ToSingle(this.txtSize.Text);
 				
 				// Valid input needs both lengths at least 1 and a size above 0.
-				if(this.Engine.Config.Generation.GeneratePoints.iXLength < 1 || 
-					this.Engine.Config.Generation.GeneratePoints.iYLength < 1 || 
-					this.Engine.Config.Generation.GeneratePoints.fSize <= 0f)
+				if(iXLength < 1 || iYLength < 1 || fSize <= 0f)
 					throw new System.Exception();
 			}
 			catch
@@ -328,6 +328,10 @@ namespace TG.Forms
 				MessageBox.Show("One or more fields contain invalid or empty values.", "Terrain Generator Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
+			this.Engine.Config.Generation.GeneratePoints.iXLength = iXLength;
+			this.Engine.Config.Generation.GeneratePoints.iYLength = iYLength;
+			this.Engine.Config.Generation.GeneratePoints.fSize = fSize;
+			this.Engine.Config.Generation.GeneratePoints.bRetainScale = this.chkRetainScale.Checked;
 			this.Cursor = Cursors.WaitCursor;
 
 			// Only a change of triangle size triggers a resize.

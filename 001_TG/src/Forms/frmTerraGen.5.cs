@@ -16,9 +16,8 @@ namespace TG.Forms
             try
             {
                 // The file is opened with overwrite (false), so any old contents are truncated
-                // right away. ASCII encoding turns every character above 127, such as accented
-                // letters in texture or map paths, into '?' when written.
-                swConfig = new System.IO.StreamWriter(sFileName, false, System.Text.Encoding.ASCII);
+                // right away. UTF-8 keeps every letter of texture and map paths.
+                swConfig = new System.IO.StreamWriter(sFileName, false, System.Text.Encoding.UTF8);
             } // try
             catch (Exception e)
             {

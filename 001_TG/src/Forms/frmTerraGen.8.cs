@@ -33,7 +33,7 @@ namespace TG.Forms
             if (!File.Exists(sFileName))
                 return;
 
-            using (StreamReader srConfig = new StreamReader(sFileName, System.Text.Encoding.ASCII))
+            using (StreamReader srConfig = new StreamReader(sFileName, System.Text.Encoding.UTF8))
             {
                 while ((sLine = srConfig.ReadLine()) != null)
                 {

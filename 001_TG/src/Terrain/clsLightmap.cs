@@ -165,11 +165,11 @@ namespace TG.Terrain
 
 			        // d is the height range and n its reciprocal, so (Z - max) * n maps the lowest
 			        // vertex to 0 and the highest to 1. For example, with Z from -100 to 300, d =
-			        // 400, and a vertex at 200 gives m = 0.75. A flat field gives d = 0, so n is
-			        // infinity, m is NaN and no exception is raised.
+			        // 400, and a vertex at 200 gives m = 0.75. A flat field gives d = 0 and n = 0,
+			        // so every vertex is the lowest, at m = 0.
 			        d = min-max;
 
-			        n = 1.0f/d;
+			        n = d != 0.0f ? 1.0f/d : 0.0f;
 
 			        switch (eScaleMode)
 			        {
@@ -266,7 +266,7 @@ namespace TG.Terrain
 
 	                        d=min-max;
 
-	                        n=1.0f/d;
+	                        n = d != 0.0f ? 1.0f/d : 0.0f;
 
 	                        for (x=0; x < Terrain.iXSize; x++)
 	                        {

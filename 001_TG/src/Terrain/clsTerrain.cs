@@ -83,20 +83,19 @@ namespace TG.Terrain
 
 			float fXCounter = ((float)iXLength / 2f) * fLength;
 			float fYCounter = ((float)iYLength / 2f) * fLength;
-			int ix = -1;
-			int iy = -1;
+			int ix;
+			int iy;
 
 			// Vertices are laid out centred on the origin: with 4 quads of length 2, X runs -4,
-			// -2, 0, 2, 4. Stepping by a float and testing <= relies on the last step landing on
-			// fXCounter exactly; rounding can add or drop a column relative to iXSize.
-			for (float f = fXCounter * -1; f <= fXCounter; f += fLength)
+			// -2, 0, 2, 4. Each is worked out from its index, so every column and row is set once
+			// whatever the rounding of the length.
+			for (ix = 0; ix < iXSize; ix++)
 			{
-				ix++;
-				iy = -1;
+				float f = ix * fLength - fXCounter;
 
-				for (float g = fYCounter * -1; g <= fYCounter; g+= fLength)
+				for (iy = 0; iy < iYSize; iy++)
 				{
-					iy++;
+					float g = iy * fLength - fYCounter;
 
                     vVertices[ix, iy].vVertex.X = f;
                     vVertices[ix, iy].vVertex.Y = g;
@@ -425,11 +424,11 @@ namespace TG.Terrain
 
 				A = vVertices[i, j].vVertex.Y - vVertices[x1, y1].vVertex.Y;
 				B = vVertices[i, j].vVertex.X - vVertices[x1, y1].vVertex.X;
-				C = vVertices[i, j].vVertex.Y * B - vVertices[x1, y1].vVertex.X * A;
+				C = vVertices[i, j].vVertex.Y * B - vVertices[i, j].vVertex.X * A;
 
 				D = vVertices[x2, y2].vVertex.Y - vVertices[x3, y3].vVertex.Y;
 				K = vVertices[x2, y2].vVertex.X - vVertices[x3, y3].vVertex.X;
-				L = vVertices[x2, y2].vVertex.Y * B - vVertices[x3, y3].vVertex.X * A;
+				L = vVertices[x2, y2].vVertex.Y * K - vVertices[x2, y2].vVertex.X * D;
 
 				for (i = 0; i < iXSize; i++)
 				{
@@ -615,9 +614,9 @@ namespace TG.Terrain
 			fC = (float)Math.Sin(fRad);
 			fS = (float)Math.Cos(fRad);
 
-			// Texture coordinates start from the world X and Y of the quad corners, in the same
-			// order as the index list, so texture placement is continuous across neighbouring
-			// quads.
+			// Texture coordinates start from the world X and Y of the quad corners, so texture
+			// placement is continuous across neighbouring quads. They run (x, y), (x, y + 1),
+			// (x + 1, y + 1), (x + 1, y); RenderTerrain pairs each with its corner.
 			qQuads[Quad.X, Quad.Y].dTexture.cCoord[0].U = vVertices[Quad.X, Quad.Y].vVertex.X;
 			qQuads[Quad.X, Quad.Y].dTexture.cCoord[0].V = vVertices[Quad.X, Quad.Y].vVertex.Y;
 			qQuads[Quad.X, Quad.Y].dTexture.cCoord[1].U = vVertices[Quad.X, Quad.Y + 1].vVertex.X;

@@ -597,9 +597,9 @@ namespace TG.Terrain {
 			}
 
 			// Plain painting when no face is marked or the texture differs from the marked face's
-			// in both fields; otherwise the new texture's coordinates are wrapped to carry on from
-			// the marked face.
-			if (iMarkedFace == -1 || (tTexture.bWADFile != Terrain.qQuads[vMarkedFace.X, vMarkedFace.Y].tTexture.bWADFile && tTexture.sWADTexture != Terrain.qQuads[vMarkedFace.X, vMarkedFace.Y].tTexture.sWADTexture)) {
+			// in either field; otherwise the new texture's coordinates are wrapped to carry on
+			// from the marked face.
+			if (iMarkedFace == -1 || (tTexture.bWADFile != Terrain.qQuads[vMarkedFace.X, vMarkedFace.Y].tTexture.bWADFile || tTexture.sWADTexture != Terrain.qQuads[vMarkedFace.X, vMarkedFace.Y].tTexture.sWADTexture)) {
 				for (iX = iStartX; iX < iEndX; ++iX) {
 					for (iY = iStartY; iY < iEndY; ++iY) {
 						if (Terrain.QuadLocked(iX, iY) == false) {

@@ -1788,9 +1788,8 @@ namespace TG.Forms
 
 		/// <summary>
 		/// Shows the image in the preview and records its path. An empty or missing path returns
-		/// without changing anything. If the file cannot be opened as a bitmap, the old image has
-		/// already been disposed, so the preview is left empty while txtHeightmap keeps its
-		/// previous path.
+		/// without changing anything. If the file cannot be opened as a bitmap, an error is shown
+		/// and the old image and path stay.
 		/// </summary>
 		private void LoadHeightmap(string sFileName)
 		{
@@ -1804,6 +1803,7 @@ namespace TG.Forms
 
 			try
 			{
+				Bitmap bmp = new Bitmap(sFileName);
 				if (picHeightmap.Image != null)
 				{
 					// The previous image is disposed before replacing it. A Bitmap made from a
@@ -1811,11 +1811,11 @@ namespace TG.Forms
 					picHeightmap.Image.Dispose();
 					picHeightmap.Image = null;
 				}
-				Bitmap bmp = new Bitmap(sFileName);
 				picHeightmap.Image = bmp;
 			}
-			catch
+			catch (Exception e)
 			{
+				MessageBox.Show("Error loading heightmap:\n" + e.Message, "Terrain Generator Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
 
@@ -1967,10 +1967,9 @@ namespace TG.Forms
 			{
 				Engine.Config.Generation.Heightmap.bRun = chkHeightMap.Checked;
 				// txtHeightmap is read-only and only LoadHeightmap fills it, so an empty path
-				// means no image was loaded. Whether the file still exists is not checked here.
-				// The Bitmap constructor in Generate or Regenerate is where a missing file would
-				// surface.
-				if (Engine.Config.Generation.Heightmap.bRun && txtHeightmap.Text == "")
+				// means no image was loaded. A file gone since then is an error here too, before
+				// Generate builds its Bitmap.
+				if (Engine.Config.Generation.Heightmap.bRun && !System.IO.File.Exists(txtHeightmap.Text))
 				{
 					ShowError("Heightmap Options");
 					return false;

@@ -164,15 +164,8 @@ public class TerrainTests
 	[Fact]
 	public void HeightLightingShadesFromTheLowestToTheHighest()
 	{
-		// A flat terrain is all at the lowest.
-		clsTerrain Terrain = UndoRedoTests.NewEngine().Terrain;
+		clsTerrain Terrain = Slope();
 		clsLightmap Lightmap = new clsLightmap(Terrain);
-		Lightmap.eLightingMode = enmLightingMode.numHeight;
-		Lightmap.UpdateLightmap();
-		Assert.Equal(0f, Terrain.vVertices[1, 2].rgbColor.G);
-
-		Terrain = Slope();
-		Lightmap = new clsLightmap(Terrain);
 		Lightmap.eLightingMode = enmLightingMode.numHeight;
 		Lightmap.UpdateLightmap();
 		for (int x = 0; x < Terrain.iXSize; x++)
@@ -184,6 +177,12 @@ public class TerrainTests
 		Assert.Equal(0.25f, Terrain.vVertices[1, 2].rgbColor.R, 4);
 		Assert.Equal(0.125f, Terrain.vVertices[1, 2].rgbColor.G, 4);
 		Assert.Equal(0f, Terrain.vVertices[1, 2].rgbColor.B);
+
+		// A flat terrain is all at the lowest.
+		Terrain.vVertices[4, 0].bLocked = false;
+		Terrain.ResetTerrain(3f);
+		Lightmap.UpdateLightmap();
+		Assert.Equal(0f, Terrain.vVertices[1, 2].rgbColor.G);
 	}
 
 	[Fact]
